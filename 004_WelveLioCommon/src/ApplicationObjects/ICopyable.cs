@@ -1,0 +1,7 @@
+namespace WelveLio.Common.ApplicationObjects
+{
+    internal interface ICopyable<T>
+    {
+        void CopyTo(T item);
+    }
+}

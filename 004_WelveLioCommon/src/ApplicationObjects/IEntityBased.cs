@@ -1,0 +1,7 @@
+namespace WelveLio.Common.ApplicationObjects
+{
+    public interface IEntityBased
+    {
+        string EntityLogicalName { get; set; }
+    }
+}

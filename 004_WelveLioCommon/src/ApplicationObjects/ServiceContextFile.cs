@@ -1,0 +1,14 @@
+/*
+ * Code file type that declares no fields, so its CopyTo copies nothing.
+ */
+namespace WelveLio.Common.ApplicationObjects
+{
+    public class ServiceContextFile : CodeFile
+    {
+        #region Clone
+
+        public override void CopyTo(FileBase item) { }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Chart file type that declares no fields, so its CopyTo copies nothing.
+ */
+namespace WelveLio.Common.ApplicationObjects
+{
+    public class UserChart : ChartFileBase
+    {
+        #region Clone
+
+        public override void CopyTo(FileBase item) { }
+
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * XSL file type that declares no fields, so its CopyTo copies nothing.
+ */
+namespace WelveLio.Common.ApplicationObjects
+{
+    public class XslFile : NonMinifiableWebResourceBase
+    {
+        #region Clone
+
+        public override void CopyTo(FileBase item) { }
+
+        #endregion
+    }
+
+    
+}

@@ -1,0 +1,10 @@
+namespace WelveLio.Common.CodeGeneration
+{
+    public enum AccessModifier
+    {
+        Public,
+        Protected,
+        Internal,
+        Private
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelveLio.Common.Helpers
+{
+    public interface IFileParser
+    {
+        string Parse(string s);
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelveLio.Common.Helpers
+{
+    public enum eBuildType
+    {
+        MSBuild = 1,
+        ILMerge = 2
+    }
+}

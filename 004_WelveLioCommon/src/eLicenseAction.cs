@@ -1,0 +1,11 @@
+/*
+ * Two license actions: activate, or request a trial.
+ */
+namespace WelveLio.Common
+{
+    public enum eLicenseAction
+    {
+        Activate,
+        RequestTrial
+    }
+}
