@@ -34,6 +34,8 @@ namespace WelveLio.Api
         // Constructor
         protected ApiBase(string vsSolutionFileName, IProgress<string> progress = null)
         {
+            _progress = progress;
+
             // Get local user settings which hold the path to the XrmToolkit file on the local machine (in AppData\Roaming)
             _userSettings = UserSettings.Load(FileHelper.ConfigurationFilePath);
 
@@ -44,7 +46,6 @@ namespace WelveLio.Api
             _licensingController = new LicensingController(_userSettings, XrmToolkitVersion, null);
            
             // Load the licensing information 
-            _progress = progress;
             ReportProgress("Loading the XrmToolkit license information");
             // Must run before HasValidLicense is read, since that property only reflects what the
             // controller has loaded; a missing or invalid licence makes the constructor throw, so

@@ -205,7 +205,7 @@ namespace WelveLio.Api
                         }
 
                         // Get the ePlatform
-                        ePlatform p;
+                        Common.ePlatform p;
                         // Enum.TryParse is case-sensitive here, so the value must be written
                         // exactly as a member name, e.g. AnyCPU parses but anycpu and Any CPU do
                         // not and lead to the error below.
@@ -316,7 +316,7 @@ namespace WelveLio.Api
                         }
 
                         // Get the ePlatform
-                        ePlatform p;
+                        Common.ePlatform p;
                         if (Enum.TryParse(platform.Value(), out p))
                         {
                             // Create a progress that will show the output in the console window

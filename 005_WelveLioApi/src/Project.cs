@@ -22,7 +22,7 @@ namespace WelveLio.Api
         {
         }
 
-        public static PublishToCrmResult PublishToCrm(string crmOrgUrl, string username, string password, string mfaIppId, string mfaReturnUrl, System.Net.SecurityProtocolType connectionProtocol, string vsSolutionFileName, string projectName, string buildConfigurationName, ePlatform platform, IProgress<string> progress = null)
+        public static PublishToCrmResult PublishToCrm(string crmOrgUrl, string username, string password, string mfaIppId, string mfaReturnUrl, System.Net.SecurityProtocolType connectionProtocol, string vsSolutionFileName, string projectName, string buildConfigurationName, Common.ePlatform platform, IProgress<string> progress = null)
         {
             // Constructor exceptions, such as a missing solution file or no licence, are thrown
             // before the try below and so escape this method instead of becoming a failed result.
@@ -84,7 +84,7 @@ namespace WelveLio.Api
             }
         }
 
-        public static MergeResult Merge(string crmOrgUrl, string vsSolutionFileName, string projectName, string buildConfigurationName, ePlatform platform, IProgress<string> progress = null)
+        public static MergeResult Merge(string crmOrgUrl, string vsSolutionFileName, string projectName, string buildConfigurationName, Common.ePlatform platform, IProgress<string> progress = null)
         {
             using (var api = new Project(vsSolutionFileName, progress))
             {
@@ -109,10 +109,10 @@ namespace WelveLio.Api
 
         /// <summary>
         /// Runs the merge when the project's PluginSettings ask for ILMerge, otherwise does nothing
-        /// and reports the normal build output as the assembly to publish; both branches return
-        /// Success true, and failures are thrown to the caller's catch.
+        /// and reports the normal build output as the assembly to publish; a failed merge returns
+        /// Success false with its error, and other failures are thrown to the caller's catch.
         /// </summary>
-        private static MergeResult MergeInternal(Project projectApi, FileController fileController, CrmOrganization organization, Common.ApplicationObjects.Project project, string buildConfigurationName, ePlatform platform)
+        private static MergeResult MergeInternal(Project projectApi, FileController fileController, CrmOrganization organization, Common.ApplicationObjects.Project project, string buildConfigurationName, Common.ePlatform platform)
         {
             // Get settings for the project
             var pluginSettings = GetProjectSettings<PluginSettings>(projectApi, project);
@@ -132,7 +132,7 @@ namespace WelveLio.Api
                 // all earlier lookups must succeed first; OutputFilePath from its result becomes
                 // the location callers publish.
                 var result = ILMergeHelper.MergeAssemblies(projectApi.UserSettings, organization, project, vsProject, buildConfigurationName, platform);
-                return new MergeResult {Success = true, Message = "The ILMerge process completed successfully.", OutputAssemblyLocation = result.OutputFilePath};
+                return new MergeResult {Success = result.Successfull, Message = result.Successfull ? "The ILMerge process completed successfully." : result.Error, OutputAssemblyLocation = result.OutputFilePath};
             }
             else
             {
@@ -146,7 +146,7 @@ namespace WelveLio.Api
         /// ILMerge command arguments without running a merge, and the plain branch uses the same
         /// project output name.
         /// </summary>
-        private static string GetOutputPath(Common.Helpers.IVsProject vsProject, Common.ApplicationObjects.Project project, PluginSettings pluginSettings, string buildConfigurationName, ePlatform platform)
+        private static string GetOutputPath(Common.Helpers.IVsProject vsProject, Common.ApplicationObjects.Project project, PluginSettings pluginSettings, string buildConfigurationName, Common.ePlatform platform)
         {
             // Return the output of the vsProject or ILMerge output
             return pluginSettings.UseILMerge 

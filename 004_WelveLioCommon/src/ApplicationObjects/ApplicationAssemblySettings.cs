@@ -1,14 +1,17 @@
 namespace WelveLio.Common.ApplicationObjects
 {
-    public class ApplicationAssemblySettings : ProjectSettings
+    public class ApplicationAssemblySettings : PluginSettings
     {
         /// <summary>
         /// Creates a new instance of a <see cref="ApplicationAssemblySettings" />.
         /// </summary>
-        /// <returns></returns>
+        /// <returns>Returns a clone of this object/></returns>
         public override ProjectSettings Clone()
         {
-            return new ApplicationAssemblySettings();
+            return new ApplicationAssemblySettings()
+            {
+                AllowPartiallyTrustedCallers = this.AllowPartiallyTrustedCallers
+            };
         }
     }
 }

@@ -8,10 +8,6 @@ using System.Xml.Serialization;
 using PRINETOR.Utils;
 using System.Collections.Concurrent;
 using Microsoft.Xrm.Sdk.Discovery;
-using WelveLio.Common.Forms;
-using PRINETOR.Utils.Logging;
-using PRINETOR.Crm.Common.Extensions;
-using WelveLio.Common.Extensions;
 using System.IO.Compression;
 
 namespace WelveLio.Common.ApplicationObjects

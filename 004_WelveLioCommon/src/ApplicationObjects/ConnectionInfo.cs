@@ -1,6 +1,5 @@
 using Microsoft.Xrm.Sdk;
 using PRINETOR.Crm.Common.Helpers;
-using WelveLio.Common.Extensions;
 using System;
 using System.Net;
 using System.Xml.Serialization;

@@ -11,10 +11,7 @@ using Microsoft.Xrm.Sdk.Query;
 using PRINETOR.Crm.Common.Helpers;
 using PRINETOR.Utils;
 using WelveLio.Common.CodeGeneration;
-using WelveLio.Common.Extensions;
-using WelveLio.Common.Forms;
 using WelveLio.Common.Helpers;
-using WelveLio.Common.Resources;
 using Newtonsoft.Json;
 using System.Net;
 

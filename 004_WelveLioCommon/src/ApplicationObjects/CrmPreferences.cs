@@ -386,13 +386,13 @@ namespace WelveLio.Common.ApplicationObjects
 		/// <summary>
 		/// Returns the path where plugins and workflows should be saved
 		/// </summary>
-		public string GetPluginTypePath(ePluginClassType classType)
+		public string GetPluginTypePath(Common.ePluginClassType classType)
 		{
-			if (classType == ePluginClassType.Plugin)
+			if (classType == Common.ePluginClassType.Plugin)
 			{
 				return PluginPath;
 			}
-			else if (classType == ePluginClassType.Workflow)
+			else if (classType == Common.ePluginClassType.Workflow)
 			{
 				return WorkflowPath;
 			}

@@ -103,6 +103,11 @@ namespace WelveLio.Common.ApplicationObjects
 		public bool AllowDuplicateResources { get; set; }
 
 		/// <summary>
+		/// Returns or sets whether the assembly allows partially trusted callers
+		/// </summary>
+		public bool AllowPartiallyTrustedCallers { get; set; }
+
+		/// <summary>
 		/// Returns or sets the plugin assembly definition in CRM
 		/// </summary>
 		public ProxyClasses.Plug_inAssembly PluginAssembly { get; set; } = ProxyClasses.Plug_inAssembly.CreateEmptyPluginAssemblyWithDefaults();

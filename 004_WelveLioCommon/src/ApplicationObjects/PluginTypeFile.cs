@@ -10,7 +10,7 @@ namespace WelveLio.Common.ApplicationObjects
 		/// <summary>
 		/// Returns or sets the type of the class containing Plug-in code.
 		/// </summary>
-		public ePluginClassType PluginClassType { get; set; }
+		public Common.ePluginClassType PluginClassType { get; set; }
 
 		#endregion
 

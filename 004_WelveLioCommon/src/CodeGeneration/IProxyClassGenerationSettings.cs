@@ -1,5 +1,4 @@
 using Microsoft.Crm.Sdk.Messages;
-using PRINETOR.Crm.Common.DynamicEntity;
 
 namespace WelveLio.Common.CodeGeneration
 {

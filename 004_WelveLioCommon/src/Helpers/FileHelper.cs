@@ -12,9 +12,7 @@ using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Metadata;
 using Microsoft.Xrm.Sdk.Query;
 using Newtonsoft.Json;
-using PRINETOR.Crm.Common.ICodeGeneration.IntellisenseMetadata;
 using DevExpress.Compression;
-using DevExpress.XtraEditors;
 using BitFactory.Logging;
 using PRINETOR.Utils;
 using System.Text;
@@ -22,7 +20,6 @@ using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using WelveLio.Common.Controllers;
-using WelveLio.Common.Exceptions;
 using WelveLio.Common.ProxyClasses;
 using System.Security.Cryptography;
 using System.Reflection;
@@ -117,19 +114,19 @@ namespace WelveLio.Common.Helpers
             // Replace forward slashes with back slashes
             fileName = fileName.Replace("/", "\\").Replace("//", "\\").Replace(@"\\", "\\");
 
-            // Fix UNC paths
-            if (fileName.StartsWith("\\"))
+            // Fix UNC paths (Windows only)
+            if (fileName.StartsWith("\\") && Path.DirectorySeparatorChar == '\\')
                 fileName = "\\" + fileName;
 
             foreach (char character in Path.GetInvalidFileNameChars())
             {
-                if (character != '\\' && character != ':')
+                if (character != '\\' && character != ':' && character != Path.DirectorySeparatorChar)
                 {
                     fileName = fileName.Replace(character.ToString(), " ");
                 }
             }
 
-            return fileName;
+            return fileName.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         public static string GetSuggestedXrmToolkitFileName(string solutionName)
@@ -139,7 +136,7 @@ namespace WelveLio.Common.Helpers
             string solutionDir = Path.GetDirectoryName(solutionName);
             string solutionFileName = Path.GetFileNameWithoutExtension(solutionName);
 
-            return string.Format("{0}\\{1}{2}", solutionDir, solutionFileName, ".xrm");
+            return Path.Combine(solutionDir, solutionFileName + ".xrm");
         }
 
         public static string GetSuggestedXrmAssemblyRelativeFilePath(CrmPreferences preferences, ApplicationObjects.CrmOrganization organization)
@@ -195,7 +192,7 @@ namespace WelveLio.Common.Helpers
                 else
                     directory = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 
-                directory += "\\Northwind Labs\\XrmToolkit\\";
+                directory = Path.Combine(directory, "Northwind Labs", "XrmToolkit") + Path.DirectorySeparatorChar;
 
                 return directory;
             }
@@ -209,7 +206,7 @@ namespace WelveLio.Common.Helpers
                 if (string .IsNullOrEmpty( _assemblydirectory))
                 {
                     UriBuilder uri = new UriBuilder(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
-                    _assemblydirectory = Path.GetDirectoryName(Uri.UnescapeDataString(uri.Path)) + "\\";
+                    _assemblydirectory = Path.GetDirectoryName(Uri.UnescapeDataString(uri.Path)) + Path.DirectorySeparatorChar;
                 }
                 return _assemblydirectory;
             }
@@ -1410,7 +1407,7 @@ namespace WelveLio.Common.Helpers
 
                             gulpTasksPerformed?.Add(gulpableFile.GulpTaskName);
                         }
-                        else if (file is MinifiableWebResourceBase && (file as MinifiableWebResourceBase).MinifyMode != eMinifyMode.NoMinificaton)
+                        else if (file is MinifiableWebResourceBase && (file as MinifiableWebResourceBase).MinifyMode != eMinifyMode.Never)
                         {
                             // .css, .js
                             var mwrb = file as MinifiableWebResourceBase;

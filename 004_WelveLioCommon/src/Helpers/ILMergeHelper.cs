@@ -136,7 +136,7 @@ namespace WelveLio.Common.Helpers
 
             // Base path for signing
             //      $(ProjectDir)$(KeyFile)
-            string snkFile = Path.GetDirectoryName(vsProject.FilePath) + @"\" + vsProject.KeyFile;
+            string snkFile = Path.Combine(Path.GetDirectoryName(vsProject.FilePath), vsProject.KeyFile);
 
             // Must be an snk file because ILMerge doesn't support passing a password on a .pfx file
             if (Path.GetExtension(snkFile).ToLowerInvariant().EndsWith("pfx"))
@@ -204,7 +204,7 @@ namespace WelveLio.Common.Helpers
             if (crmProject.GetProjectSettings<PluginSettings>().Log)
             {
                 // Ex:  \path\to\file\MyPluginName
-                string logFilePath = outputDir + @"\" + Path.GetFileNameWithoutExtension(outputFileName);
+                string logFilePath = Path.Combine(outputDir, Path.GetFileNameWithoutExtension(outputFileName));
                 // Logging outputs to a file with the extension ".log"
                 logFilePath += ".log";
                 args.Append(@"/log:" + logFilePath.SurroundWithQuotes() + " ");

@@ -8,7 +8,6 @@ using WelveLio.Common.ProxyClasses;
 using System;
 using System.Linq;
 using System.Runtime.Serialization.Formatters;
-using WelveLio.Common.Extensions;
 
 namespace WelveLio.Common.Helpers
 {

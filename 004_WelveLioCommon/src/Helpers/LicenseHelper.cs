@@ -53,6 +53,9 @@ namespace WelveLio.Common.Helpers
     }
     public class LicenseHelper
     {
+        public const string ProductName = "XrmToolkit v6";
+        public const string TrialProductName = "XrmToolkit Trial v6";
+
         static LicenseHelper()
         {
             //Turns off the Expect100Continue header:
@@ -92,7 +95,7 @@ namespace WelveLio.Common.Helpers
         public static ActivateLicenseResponse2 ActivateLicense(Guid licenseKey, Version version, string licenseFileDirectory = null)
         {
             LicenseRequest2 request = GetLicenseRequest2(licenseKey, version);
-            request.ProductName = "XrmToolkit v6";
+            request.ProductName = ProductName;
 
             XrmToolkit.Licensing.Legacy.Licensing2Client proxy = GetWebserviceClient();
             ActivateLicenseResponse2 response = proxy.ActivateLicense(request);
@@ -110,7 +113,7 @@ namespace WelveLio.Common.Helpers
         {
             LicenseRequest3 request = GetLicenseRequest3(Guid.Empty, version);
             request.EmailAddress = emailAddress;
-            request.ProductName = "XrmToolkit Trial v6";
+            request.ProductName = TrialProductName;
 
             XrmToolkit.Licensing.Legacy.Licensing2Client proxy = GetWebserviceClient();
             RequestTrialLicenseResponse2 response = proxy.RequestTrialLicense2(request);
@@ -218,7 +221,7 @@ namespace WelveLio.Common.Helpers
         {
             LicenseRequest3 request = GetLicenseRequest3(Guid.Empty, version);
             request.EmailAddress = EmailAddress;
-            request.ProductName = "XrmToolkit Trial v6";
+            request.ProductName = TrialProductName;
 
             XDocument doc = new XDocument();
             XElement Root = new XElement("TrialLicenseRequest");

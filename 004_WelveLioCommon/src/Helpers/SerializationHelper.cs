@@ -16,7 +16,7 @@ namespace WelveLio.Common.Helpers
     public class SerializationHelper
     {
         #region Public Meethodss
-        public static JsonSerializer CreateNewJsonSerializer(Formatting formatting, bool savePluginAssemblyContents)
+        public static JsonSerializer CreateNewJsonSerializer(Formatting formatting, bool savePluginAssemblyContents = false)
         {
             var serializer = new JsonSerializer()
             {

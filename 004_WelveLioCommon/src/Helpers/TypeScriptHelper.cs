@@ -4,11 +4,9 @@ using Microsoft.Xrm.Sdk.Metadata;
 using Microsoft.Xrm.Sdk.Metadata.Query;
 using Newtonsoft.Json.Linq;
 using WelveLio.Common.ApplicationObjects;
-using WelveLio.Common.XrmObjects.FormXmlObjects;
 using System;
 using System.Linq;
 using System.Text;
-using PRINETOR.Crm.Linq.Extensions;
 using WelveLio.Common.ProxyClasses;
 
 namespace WelveLio.Common.Helpers

@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Client;
+
+namespace WelveLio.Common.ProxyClasses
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("XrmToolkit", "4.0")]
+	[EntityLogicalNameAttribute("savedqueryvisualization")]
+	public partial class SystemChart : BaseProxyClass
+	{
+		#region Entity Constants
+
+		public const string			EntityLogicalName	= "savedqueryvisualization";
+		public const string			PrimaryIdAttribute	= "savedqueryvisualizationid";
+		public const string			PrimaryNameAttribute= "name";
+
+		#endregion
+
+		#region Constructors
+
+		static SystemChart()
+		{
+			//Register this proxy type.
+			BaseProxyClass.RegisterProxyType(typeof(SystemChart), EntityLogicalName);
+		}
+
+		public SystemChart() :
+				base(new Entity(EntityLogicalName))
+		{
+		}
+
+		public SystemChart(Entity original) :
+				base(original)
+		{
+		}
+
+		#endregion
+
+		#region Attributes
+
+		[AttributeLogicalName("savedqueryvisualizationid")]
+		public Guid SystemChartId
+		{
+			get { return Id; }
+			set { Id = value; }
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Client;
+
+namespace WelveLio.Common.ProxyClasses
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("XrmToolkit", "4.0")]
+	[EntityLogicalNameAttribute("userqueryvisualization")]
+	public partial class UserChart : BaseProxyClass
+	{
+		#region Entity Constants
+
+		public const string			EntityLogicalName	= "userqueryvisualization";
+		public const string			PrimaryIdAttribute	= "userqueryvisualizationid";
+		public const string			PrimaryNameAttribute= "name";
+
+		#endregion
+
+		#region Constructors
+
+		static UserChart()
+		{
+			//Register this proxy type.
+			BaseProxyClass.RegisterProxyType(typeof(UserChart), EntityLogicalName);
+		}
+
+		public UserChart() :
+				base(new Entity(EntityLogicalName))
+		{
+		}
+
+		public UserChart(Entity original) :
+				base(original)
+		{
+		}
+
+		#endregion
+
+		#region Attributes
+
+		[AttributeLogicalName("userqueryvisualizationid")]
+		public Guid UserChartId
+		{
+			get { return Id; }
+			set { Id = value; }
+		}
+
+		#endregion
+	}
+}

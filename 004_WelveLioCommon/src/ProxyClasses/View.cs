@@ -1,0 +1,58 @@
+using System;
+using System.ComponentModel;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Client;
+
+namespace WelveLio.Common.ProxyClasses
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("XrmToolkit", "4.0")]
+	[EntityLogicalNameAttribute("savedquery")]
+	public partial class View : BaseProxyClass
+	{
+		#region Entity Constants
+
+		public const string			EntityLogicalName	= "savedquery";
+		public const string			PrimaryIdAttribute	= "savedqueryid";
+		public const string			PrimaryNameAttribute= "name";
+
+		#endregion
+
+		#region Constructors
+
+		static View()
+		{
+			//Register this proxy type.
+			BaseProxyClass.RegisterProxyType(typeof(View), EntityLogicalName);
+		}
+
+		public View() :
+				base(new Entity(EntityLogicalName))
+		{
+		}
+
+		public View(Entity original) :
+				base(original)
+		{
+		}
+
+		#endregion
+
+		#region Attributes
+
+		[AttributeLogicalName("returnedtypecode")]
+		public string ReturnedType
+		{
+			get { return GetPropertyValue<string>("returnedtypecode"); }
+			set { SetPropertyValue("returnedtypecode", value, "ReturnedType"); }
+		}
+
+		[AttributeLogicalName("savedqueryid")]
+		public Guid ViewId
+		{
+			get { return Id; }
+			set { Id = value; }
+		}
+
+		#endregion
+	}
+}
