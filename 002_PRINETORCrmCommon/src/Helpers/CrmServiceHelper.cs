@@ -29,8 +29,6 @@ namespace PRINETOR.Crm.Common.Helpers
         private const string DefaultClientId = "51f81489-12ee-4a9e-aaae-a2591f45987d";
         private const string DefaultRedirectUri = "app://58145B91-0C36-4500-8554-080854F2AC97";
 
-        private static readonly Dictionary<string, BearerToken> _tokens = new Dictionary<string, BearerToken>();
-
         #endregion
 
         #region Methods
@@ -72,24 +70,17 @@ namespace PRINETOR.Crm.Common.Helpers
         }
 
         /// <summary>
-        /// Returns the user's token for the server, signing in again once the kept one has expired.
+        /// Signs the user in with the authority that the server names and returns the user's token.
         /// </summary>
         private static BearerToken GetBearerToken(string serverUrl, string userName, string password, string clientId, string redirectUri)
         {
-            string key = serverUrl.ToLowerInvariant() + "|" + userName?.ToLowerInvariant();
-            lock (_tokens)
-            {
-                if (_tokens.TryGetValue(key, out BearerToken kept) && kept.Expires > DateTimeOffset.UtcNow.AddMinutes(1))
-                {
-                    return kept;
-                }
-            }
-
             using (var client = new HttpClient())
             {
                 // Asked without a token, the organization names its sign-in authority.
                 HttpResponseMessage challenge = client.GetAsync(serverUrl + OrganizationServicePath).Result;
-                string header = challenge.Headers.WwwAuthenticate.Select(h => h.ToString()).FirstOrDefault(h => h.StartsWith("Bearer", StringComparison.OrdinalIgnoreCase));
+                string header = challenge.Headers.TryGetValues("WWW-Authenticate", out IEnumerable<string> values)
+                    ? values.FirstOrDefault(h => h.StartsWith("Bearer", StringComparison.OrdinalIgnoreCase))
+                    : null;
                 Match authority = Regex.Match(header ?? string.Empty, "authorization_uri=\"?(?<uri>[^\",\\s]+)");
                 if (!authority.Success)
                 {
@@ -122,18 +113,13 @@ namespace PRINETOR.Crm.Common.Helpers
                     tokenResponse = (TokenResponse)new DataContractJsonSerializer(typeof(TokenResponse)).ReadObject(stream);
                 }
 
-                var token = new BearerToken
+                return new BearerToken
                 {
                     Token = tokenResponse.AccessToken,
                     UserName = userName,
                     Expires = DateTimeOffset.UtcNow.AddSeconds(double.Parse(tokenResponse.ExpiresIn ?? "0", System.Globalization.CultureInfo.InvariantCulture)),
                     ServerUrl = serverUrl
                 };
-                lock (_tokens)
-                {
-                    _tokens[key] = token;
-                }
-                return token;
             }
         }
 
