@@ -10,6 +10,7 @@ using System.Runtime.Serialization.Json;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Query;
 using Microsoft.Xrm.Sdk.WebServiceClient;
 
 namespace PRINETOR.Crm.Common.Helpers
@@ -42,10 +43,10 @@ namespace PRINETOR.Crm.Common.Helpers
 
             string serverUrl = organizationUrl.TrimEnd('/');
             BearerToken token = GetBearerToken(serverUrl, userName, password, mfaAppId, mfaReturnUrl);
-            return new OrganizationWebProxyClient(new Uri(serverUrl + OrganizationServicePath), false)
+            return new EarlyBoundService(new OrganizationWebProxyClient(new Uri(serverUrl + OrganizationServicePath), false)
             {
                 HeaderToken = token.Token
-            };
+            });
         }
 
         /// <summary>
@@ -126,6 +127,31 @@ namespace PRINETOR.Crm.Common.Helpers
         #endregion
 
         #region Types
+
+        /// <summary>
+        /// Sends early-bound records (classes derived from Entity) as the plain records they wrap:
+        /// the service's serializer knows Entity only, as Mono applies no proxy-type surrogate.
+        /// </summary>
+        private class EarlyBoundService : IOrganizationService
+        {
+            private readonly IOrganizationService _service;
+
+            public EarlyBoundService(IOrganizationService service)
+            {
+                _service = service;
+            }
+
+            private static Entity Plain(Entity entity) => entity == null || entity.GetType() == typeof(Entity) ? entity : entity.ToEntity<Entity>();
+
+            public Guid Create(Entity entity) => _service.Create(Plain(entity));
+            public Entity Retrieve(string entityName, Guid id, ColumnSet columnSet) => _service.Retrieve(entityName, id, columnSet);
+            public void Update(Entity entity) => _service.Update(Plain(entity));
+            public void Delete(string entityName, Guid id) => _service.Delete(entityName, id);
+            public OrganizationResponse Execute(OrganizationRequest request) => _service.Execute(request);
+            public void Associate(string entityName, Guid entityId, Relationship relationship, EntityReferenceCollection relatedEntities) => _service.Associate(entityName, entityId, relationship, relatedEntities);
+            public void Disassociate(string entityName, Guid entityId, Relationship relationship, EntityReferenceCollection relatedEntities) => _service.Disassociate(entityName, entityId, relationship, relatedEntities);
+            public EntityCollection RetrieveMultiple(QueryBase query) => _service.RetrieveMultiple(query);
+        }
 
         [DataContract]
         private class TokenResponse

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Query;
+using WelveLio.Common;
+using WelveLio.Common.ApplicationObjects;
+using WelveLio.Common.Controllers;
+using WelveLio.Common.Helpers;
+using WelveLio.Common.ProxyClasses;
+using WelveLio.StandIns;
+using Xunit;
+
+namespace WelveLio.Tests
+{
+    /// <summary>
+    /// PublishProjectToCrm behind the licence check, against the CRM stand-in, in Project.PublishToCrm's order (job 3).
+    /// </summary>
+    public class PublishTests
+    {
+        private static ConnectionInfo Connection(CrmServer server, string password) => new ConnectionInfo
+        {
+            OrganizationURL = "http://127.0.0.1:" + server.Port + "/sample",
+            UserName = "alice",
+            Password = password,
+            ConnectionProtocol = SecurityProtocolType.Tls12
+        };
+
+        [Fact]
+        public void Publish_UpdatesThePluginAssemblyRecordWithTheOutputFile()
+        {
+            var sample = new SampleSolution();
+            using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
+            using (var files = new FileController(null))
+            {
+                Assert.True(files.LoadXrmToolkitFile(FileHelper.GetSuggestedXrmToolkitFileName(sample.SolutionPath)));
+                var project = files.XrmToolkitFile.Organizations.Single().FindProject("Plugins");
+                var settings = project.GetProjectSettings<PluginSettings>();
+                settings.UseILMerge = false;
+                string outputPath = files.GetVsProject(project).GetOutputFileName("Debug", ePlatform.AnyCPU);
+                Assert.True(File.Exists(outputPath));
+
+                IOrganizationService service = Connection(server, "secret").CreateNewOrganizationService();
+                service.Create(new Entity(Plug_inAssembly.EntityLogicalName, settings.PluginAssembly.Id) { ["name"] = "Sample.Plugins" });
+                service.Update(new Plug_inAssembly { Id = settings.PluginAssembly.Id, Content = FileHelper.GetPluginAssemblyFileContent(outputPath) });
+
+                var published = new Plug_inAssembly(service.Retrieve(Plug_inAssembly.EntityLogicalName, settings.PluginAssembly.Id, new ColumnSet(true)));
+                Assert.Equal(File.ReadAllBytes(outputPath), Convert.FromBase64String(published.Content));
+                Assert.Equal("Sample.Plugins", published.Name);
+            }
+        }
+
+        [Fact]
+        public void Connection_RefusesAWrongPassword_AndTakesAConnectionString()
+        {
+            using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
+            {
+                Assert.ThrowsAny<Exception>(() => Connection(server, "wrong").CreateNewOrganizationService());
+
+                var byString = new ConnectionInfo
+                {
+                    ConnectionType = ConnectionType.ConnectionString,
+                    ConnectionString = $"Url=http://127.0.0.1:{server.Port}/sample; Username=alice; Password=secret; AppId=1a2b; RedirectUri=app://sample"
+                };
+                IOrganizationService service = byString.CreateNewOrganizationServiceAsync().Result;
+                Guid id = service.Create(new Entity("webresource") { ["name"] = "new_script.js" });
+                Assert.Equal("new_script.js", service.Retrieve("webresource", id, new ColumnSet("name"))["name"]);
+            }
+        }
+
+        [Fact]
+        public void OutputPath_IsTheMergedFileWhenILMergeIsOn()
+        {
+            var sample = new SampleSolution(build: false);
+            using (var files = new FileController(null))
+            {
+                files.LoadXrmToolkitFile(sample.XrmPath);
+                var project = files.XrmToolkitFile.Organizations.Single().FindProject("Plugins");
+                Assert.True(project.GetProjectSettings<PluginSettings>().UseILMerge);
+                Directory.CreateDirectory(Path.GetDirectoryName(sample.LibraryPath));
+                File.WriteAllText(sample.LibraryPath, "");
+                string merged = ILMergeHelper.GetILMergeCommandArgs(project, files.GetVsProject(project), "Debug", ePlatform.AnyCPU).OutputFilePath;
+                Assert.Equal(Path.Combine(sample.ProjectDirectory, "bin", "Debug", "ILMerge", "Sample.Plugins.Merged.dll"), merged);
+                Assert.False(File.Exists(merged));
+            }
+        }
+    }
+}
