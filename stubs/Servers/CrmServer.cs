@@ -13,9 +13,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Linq;
-using Microsoft.Crm.Sdk.Messages;
 using Microsoft.Xrm.Sdk;
-using Microsoft.Xrm.Sdk.Messages;
 using Microsoft.Xrm.Sdk.Metadata;
 using Microsoft.Xrm.Sdk.Query;
 
@@ -138,30 +136,39 @@ namespace WelveLio.StandIns
 
         private OrganizationResponse Execute(OrganizationRequest request)
         {
-            switch (request)
+            var response = new OrganizationResponse { ResponseName = request.RequestName };
+            switch (request.RequestName)
             {
-                case SetStateRequest setState:
-                    Entity record = Find(setState.EntityMoniker.LogicalName, setState.EntityMoniker.Id);
-                    record["statecode"] = setState.State;
-                    record["statuscode"] = setState.Status;
-                    return new SetStateResponse();
-                case CreateEntityRequest createEntity:
-                    _entities[createEntity.Entity.LogicalName] = createEntity.Entity;
-                    return new CreateEntityResponse { Results = { ["EntityId"] = Guid.NewGuid() } };
-                case RetrieveEntityRequest retrieveEntity:
-                    if (!_entities.TryGetValue(retrieveEntity.LogicalName, out EntityMetadata entity))
-                        throw new InvalidOperationException("Could not find an entity with the name '" + retrieveEntity.LogicalName + "'.");
-                    return new RetrieveEntityResponse { Results = { ["EntityMetadata"] = entity } };
-                case CreateAttributeRequest createAttribute:
-                    _attributes[Key(createAttribute.EntityName, createAttribute.Attribute.LogicalName)] = createAttribute.Attribute;
-                    return new CreateAttributeResponse { Results = { ["AttributeId"] = Guid.NewGuid() } };
-                case RetrieveAttributeRequest retrieveAttribute:
-                    if (!_attributes.TryGetValue(Key(retrieveAttribute.EntityLogicalName, retrieveAttribute.LogicalName), out AttributeMetadata attribute))
-                        throw new InvalidOperationException("Could not find the attribute '" + retrieveAttribute.LogicalName + "'.");
-                    return new RetrieveAttributeResponse { Results = { ["AttributeMetadata"] = attribute } };
+                case "SetState":
+                    var moniker = (EntityReference)request["EntityMoniker"];
+                    Entity record = Find(moniker.LogicalName, moniker.Id);
+                    record["statecode"] = request["State"];
+                    record["statuscode"] = request["Status"];
+                    break;
+                case "CreateEntity":
+                    var entity = (EntityMetadata)request["Entity"];
+                    _entities[entity.LogicalName] = entity;
+                    response["EntityId"] = Guid.NewGuid();
+                    break;
+                case "RetrieveEntity":
+                    if (!_entities.TryGetValue((string)request["LogicalName"], out EntityMetadata found))
+                        throw new InvalidOperationException("Could not find an entity with the name '" + request["LogicalName"] + "'.");
+                    response["EntityMetadata"] = found;
+                    break;
+                case "CreateAttribute":
+                    var attribute = (AttributeMetadata)request["Attribute"];
+                    _attributes[Key((string)request["EntityName"], attribute.LogicalName)] = attribute;
+                    response["AttributeId"] = Guid.NewGuid();
+                    break;
+                case "RetrieveAttribute":
+                    if (!_attributes.TryGetValue(Key((string)request["EntityLogicalName"], request["LogicalName"]), out AttributeMetadata foundAttribute))
+                        throw new InvalidOperationException("Could not find the attribute '" + request["LogicalName"] + "'.");
+                    response["AttributeMetadata"] = foundAttribute;
+                    break;
                 default:
                     throw new NotSupportedException("The request '" + request.RequestName + "' is not supported.");
             }
+            return response;
         }
 
         private Entity Find(string logicalName, Guid id)

@@ -129,8 +129,9 @@ namespace PRINETOR.Crm.Common.Helpers
         #region Types
 
         /// <summary>
-        /// Sends early-bound records (classes derived from Entity) as the plain records they wrap:
-        /// the service's serializer knows Entity only, as Mono applies no proxy-type surrogate.
+        /// Sends early-bound records (classes derived from Entity) as the plain records they wrap, and
+        /// typed requests as the named requests they are, answered with the typed response: under Mono
+        /// the service's serializer knows only the base types, as no proxy-type surrogate is applied.
         /// </summary>
         private class EarlyBoundService : IOrganizationService
         {
@@ -147,7 +148,22 @@ namespace PRINETOR.Crm.Common.Helpers
             public Entity Retrieve(string entityName, Guid id, ColumnSet columnSet) => _service.Retrieve(entityName, id, columnSet);
             public void Update(Entity entity) => _service.Update(Plain(entity));
             public void Delete(string entityName, Guid id) => _service.Delete(entityName, id);
-            public OrganizationResponse Execute(OrganizationRequest request) => _service.Execute(request);
+            public OrganizationResponse Execute(OrganizationRequest request)
+            {
+                var named = new OrganizationRequest(request.RequestName) { RequestId = request.RequestId };
+                foreach (var parameter in request.Parameters)
+                    named[parameter.Key] = parameter.Value is Entity entity ? Plain(entity) : parameter.Value;
+
+                OrganizationResponse response = _service.Execute(named);
+                Type responseType = request.GetType().Assembly.GetType(request.GetType().FullName.Substring(0, request.GetType().FullName.Length - "Request".Length) + "Response");
+                if (responseType == null || !typeof(OrganizationResponse).IsAssignableFrom(responseType) || responseType.IsInstanceOfType(response))
+                    return response;
+
+                var typed = (OrganizationResponse)Activator.CreateInstance(responseType);
+                typed.ResponseName = response.ResponseName;
+                typed.Results = response.Results;
+                return typed;
+            }
             public void Associate(string entityName, Guid entityId, Relationship relationship, EntityReferenceCollection relatedEntities) => _service.Associate(entityName, entityId, relationship, relatedEntities);
             public void Disassociate(string entityName, Guid entityId, Relationship relationship, EntityReferenceCollection relatedEntities) => _service.Disassociate(entityName, entityId, relationship, relatedEntities);
             public EntityCollection RetrieveMultiple(QueryBase query) => _service.RetrieveMultiple(query);
