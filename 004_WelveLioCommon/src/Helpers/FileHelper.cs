@@ -81,7 +81,7 @@ namespace WelveLio.Common.Helpers
             // Check if the relativePath is actually a full file path and return it if so.
             if (!string.IsNullOrEmpty(relativePath))
             {
-                if (relativePath.Contains(":\\") || relativePath.StartsWith(@"\\"))
+                if (relativePath.Contains(":\\") || relativePath.StartsWith(@"\\") || (Path.DirectorySeparatorChar == '/' && relativePath.StartsWith("/")))
                 {
                     return relativePath;
                 }
@@ -552,7 +552,7 @@ namespace WelveLio.Common.Helpers
             }
 
             DateTime versionDateTime = plugin.ModifiedOn != null ? plugin.ModifiedOn.Value : plugin.CreatedOn.Value;
-            solutionDirectory += string.Format(@".xrm\Assembly_{0}\Version_{1}.dll", plugin.Id.ToString(), versionDateTime.ToString("yyyy.MM.dd.HH.mm.ss"));
+            solutionDirectory += string.Format(Path.Combine(".xrm", "Assembly_{0}", "Version_{1}.dll"), plugin.Id.ToString(), versionDateTime.ToString("yyyy.MM.dd.HH.mm.ss"));
             return solutionDirectory;
         }
 

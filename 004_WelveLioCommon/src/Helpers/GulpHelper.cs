@@ -50,10 +50,10 @@ namespace WelveLio.Common.Helpers
 
             // Search for the local default gulp location (node_modules directory) and if not, default to global location
             string projectDirectoryPath = fileController.GetProjectDirectoryPath(project);
-            string gulpExe = projectDirectoryPath + @"node_modules\gulp\bin\gulp.js";
+            string gulpExe = Path.Combine(projectDirectoryPath, "node_modules", "gulp", "bin", "gulp.js");
             if (!File.Exists(gulpExe))
             {
-                gulpExe = Path.GetDirectoryName(organization.XrmToolkitFile.FileName) + @"\node_modules\gulp\bin\gulp.js";
+                gulpExe = Path.Combine(Path.GetDirectoryName(organization.XrmToolkitFile.FileName), "node_modules", "gulp", "bin", "gulp.js");
                 if (!File.Exists(gulpExe))
                 {
                     throw new Exception("The file is set to execute a gulp task prior to publishing but Gulp has not been installed for the project.");

@@ -44,6 +44,7 @@ namespace WelveLio.Common.Helpers
                 PreserveImportantComments = true,
                 KillSwitch = -1,
                 TermSemicolons = true,
+                BlocksStartOnSameLine = BlockStart.SameLine,
                 IndentSize = _options.indent_size,
                 LineBreakThreshold = int.MaxValue - 1000
             };
