@@ -53,6 +53,19 @@ namespace WelveLio.Tests
         }
 
         [Fact]
+        public void ItemDirectory_OfThePluginsAlreadyInTheProject()
+        {
+            var preferences = new CrmPreferences { PluginPath = @"\Plugins", WorkflowPath = @"\Workflows" };
+            using (var web = new WebProject(new PluginTypeFile { RelativeFilePath = @"Code\Plugins\AccountPlugin.cs", PluginClassType = Common.ePluginClassType.Plugin }))
+            {
+                web.Write("Code/Plugins/AccountPlugin.cs", "namespace Web.Plugins { class AccountPlugin { } }");
+                string s = Path.DirectorySeparatorChar.ToString();
+                Assert.Equal($"Code{s}Plugins{s}", FileHelper.GetItemDirectory(web.Files, preferences, web.Project, Common.ePluginClassType.Plugin));
+                Assert.Equal($"Workflows{s}", FileHelper.GetItemDirectory(web.Files, preferences, web.Project, Common.ePluginClassType.Workflow));
+            }
+        }
+
+        [Fact]
         public void NamesReadFromCSharpAndVisualBasicCode()
         {
             string directory = TestSupport.NewTempDirectory();

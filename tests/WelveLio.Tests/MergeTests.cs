@@ -30,6 +30,9 @@ namespace WelveLio.Tests
         {
             var sample = new SampleSolution();
             var (files, organization, project, vsProject) = Open(sample);
+            var settings = project.GetProjectSettings<PluginSettings>();
+            settings.Log = true;
+            settings.ProduceDebugInfo = false;
             var log = new StringWriter();
             var logger = new TextWriterLogger(log);
             logger.Filter.SeverityThreshold = LogSeverity.Info;
@@ -52,6 +55,8 @@ namespace WelveLio.Tests
             Assert.Contains("Sample.Plugins.Plugin", types);
             Assert.Contains("Sample.Library.Helper", types);
             Assert.Equal(sample.PublicKey, AssemblyName.GetAssemblyName(result.OutputFilePath).GetPublicKey());
+            Assert.True(File.Exists(Path.ChangeExtension(result.OutputFilePath, ".log")));
+            Assert.False(File.Exists(Path.ChangeExtension(result.OutputFilePath, ".pdb")));
 
             Assert.Contains("[Info] Using ILMerge to merge assemblies.", log.ToString());
             Assert.DoesNotContain("[Debug]", log.ToString());

@@ -2509,7 +2509,7 @@ namespace WelveLio.Common.Helpers
                 retVal = retVal + "\\";
             }
 
-            return retVal;
+            return retVal.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         #endregion Plugin Folder Methods
