@@ -63,7 +63,10 @@ namespace WelveLio.Tests
                     ConnectionType = ConnectionType.ConnectionString,
                     ConnectionString = $"Url=http://127.0.0.1:{server.Port}/sample; Username=alice; Password=secret; AppId=1a2b; RedirectUri=app://sample"
                 };
+                byString.ConnectionProtocol = SecurityProtocolType.Tls11;
                 IOrganizationService service = byString.CreateNewOrganizationServiceAsync().Result;
+                Assert.Equal(SecurityProtocolType.Tls11, ServicePointManager.SecurityProtocol);
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 Guid id = service.Create(new Entity("webresource") { ["name"] = "new_script.js" });
                 Assert.Equal("new_script.js", service.Retrieve("webresource", id, new ColumnSet("name"))["name"]);
             }
