@@ -174,7 +174,7 @@ namespace WelveLio.Tests
         {
             using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
             {
-                IOrganizationService service = new ConnectionInfo { OrganizationURL = "http://127.0.0.1:" + server.Port + "/sample", UserName = "alice", Password = "secret", ConnectionProtocol = SecurityProtocolType.Tls12 }.CreateNewOrganizationService();
+                IOrganizationService service = TestSupport.Connection(server).CreateNewOrganizationService();
                 service.Execute(new CreateEntityRequest { Entity = new EntityMetadata { LogicalName = "account", DisplayName = new Label("Account/Company", 1033) }, PrimaryAttribute = new StringAttributeMetadata { SchemaName = "name" } });
 
                 var cache = new CacheController();

@@ -75,7 +75,7 @@ namespace WelveLio.Tests
         {
             using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
             {
-                IOrganizationService service = new ConnectionInfo { OrganizationURL = "http://127.0.0.1:" + server.Port + "/sample", UserName = "alice", Password = "secret", ConnectionProtocol = SecurityProtocolType.Tls12 }.CreateNewOrganizationService();
+                IOrganizationService service = TestSupport.Connection(server).CreateNewOrganizationService();
                 var view = new SavedView { Name = "Open items" };
                 view.Id = service.Create(view);
                 var other = Guid.NewGuid();

@@ -19,14 +19,6 @@ namespace WelveLio.Tests
     /// </summary>
     public class PublishTests
     {
-        private static ConnectionInfo Connection(CrmServer server, string password) => new ConnectionInfo
-        {
-            OrganizationURL = "http://127.0.0.1:" + server.Port + "/sample",
-            UserName = "alice",
-            Password = password,
-            ConnectionProtocol = SecurityProtocolType.Tls12
-        };
-
         [Fact]
         public void Publish_UpdatesThePluginAssemblyRecordWithTheOutputFile()
         {
@@ -41,7 +33,7 @@ namespace WelveLio.Tests
                 string outputPath = files.GetVsProject(project).GetOutputFileName("Debug", ePlatform.AnyCPU);
                 Assert.True(File.Exists(outputPath));
 
-                IOrganizationService service = Connection(server, "secret").CreateNewOrganizationService();
+                IOrganizationService service = TestSupport.Connection(server).CreateNewOrganizationService();
                 service.Create(new Entity(Plug_inAssembly.EntityLogicalName, settings.PluginAssembly.Id) { ["name"] = "Sample.Plugins" });
                 service.Update(new Plug_inAssembly { Id = settings.PluginAssembly.Id, Content = FileHelper.GetPluginAssemblyFileContent(outputPath) });
 
@@ -56,7 +48,7 @@ namespace WelveLio.Tests
         {
             using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
             {
-                Assert.ThrowsAny<Exception>(() => Connection(server, "wrong").CreateNewOrganizationService());
+                Assert.ThrowsAny<Exception>(() => TestSupport.Connection(server, "wrong").CreateNewOrganizationService());
 
                 var byString = new ConnectionInfo
                 {

@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using WelveLio.Common.ApplicationObjects;
+using WelveLio.StandIns;
 
 namespace WelveLio.Tests
 {
@@ -25,6 +27,17 @@ namespace WelveLio.Tests
             listener.Stop();
             return port;
         }
+
+        /// <summary>
+        /// The connection to the CRM stand-in's organization "sample" as its user alice.
+        /// </summary>
+        public static ConnectionInfo Connection(CrmServer server, string password = "secret") => new ConnectionInfo
+        {
+            OrganizationURL = "http://127.0.0.1:" + server.Port + "/sample",
+            UserName = "alice",
+            Password = password,
+            ConnectionProtocol = SecurityProtocolType.Tls12
+        };
 
         /// <summary>
         /// Runs the program as a user does: mono WelveLio.Api.exe args; returns its exit code and output.

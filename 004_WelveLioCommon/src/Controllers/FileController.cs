@@ -82,7 +82,8 @@ namespace WelveLio.Common.Controllers
         /// </summary>
         public string GetProjectDirectoryPath(Project project)
         {
-            string directory = Path.GetDirectoryName(GetVsProject(project)?.FilePath ?? Path.Combine(_solution.DirectoryPath, project.NameWithoutExtension, "."));
+            IVsProject vsProject = GetVsProject(project);
+            string directory = vsProject != null ? Path.GetDirectoryName(vsProject.FilePath) : Path.Combine(_solution.DirectoryPath, project.NameWithoutExtension);
             return directory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         }
 
@@ -91,7 +92,7 @@ namespace WelveLio.Common.Controllers
         /// </summary>
         public string GetFilePath(FileBase file)
         {
-            string relativePath = file.RelativeFilePath.Replace('\\', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar);
+            string relativePath = VsProject.ToLocalPath(file.RelativeFilePath).TrimStart(Path.DirectorySeparatorChar);
             return Path.Combine(GetProjectDirectoryPath(file.Project), relativePath);
         }
 
