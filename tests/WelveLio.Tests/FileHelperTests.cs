@@ -50,6 +50,10 @@ namespace WelveLio.Tests
             string directory = TestSupport.NewTempDirectory();
             Assert.Equal(Path.Combine(directory, "Web", "app.js"), FileHelper.GetPathFromRelativePath(directory, @"Web\app.js"));
             Assert.Equal(@"\\server\share\a.js", FileHelper.GetPathFromRelativePath(directory, @"\\server\share\a.js"));
+            string plugins = Path.Combine(directory, "Plugins"), below = Path.Combine(directory, "Portal", "main.js");
+            Assert.Equal(Path.Combine("Portal", "main.js"), FileHelper.GetRelativePath(directory, below));
+            Assert.Equal(Path.Combine("..", "Portal", "main.js"), FileHelper.GetRelativePath(plugins, below));
+            Assert.Equal(below, FileHelper.GetPathFromRelativePath(plugins, FileHelper.GetRelativePath(plugins, below)));
         }
 
         [Fact]
@@ -86,11 +90,26 @@ namespace WelveLio.Tests
         public void ContentFromCrmRecords_AndBack()
         {
             var settings = new UserSettings();
-            var script = new WebResource { Type = WebResource.eType.Script_JScript, Content = Base64("function a(){return 1;}") };
-            string formatted = FileHelper.GetFileContent(script, settings);
-            Assert.StartsWith("function a() {" + Environment.NewLine + "    return 1", formatted);
+            const string code = "// header\nvar Contoso = Contoso || {};\n\n\n/* block */ Contoso.f = function(a){ // a\nif (a) { return { b: 1, c: '}' }; } else { return /;/g.test(`${a}`); } };";
+            var script = new WebResource { Type = WebResource.eType.Script_JScript, Content = Base64(code) };
+            Assert.Equal(string.Join(Environment.NewLine,
+                "// header",
+                "var Contoso = Contoso || {};",
+                "",
+                "/* block */ Contoso.f = function(a) { // a",
+                "    if (a) {",
+                "        return {",
+                "            b: 1, c: '}'",
+                "        };",
+                "    } else {",
+                "        return /;/g.test(`${a}`);",
+                "    }",
+                "};"), FileHelper.GetFileContent(script, settings));
             settings.AutoFormatJavaScriptCodeOnDownload = false;
-            Assert.Equal("function a(){return 1;}", FileHelper.GetFileContent(script, settings));
+            Assert.Equal(code, FileHelper.GetFileContent(script, settings));
+            settings.AutoFormatJavaScriptCodeOnDownload = true;
+            script.Content = Base64("var s = 'open;");
+            Assert.Equal("var s = 'open;", FileHelper.GetFileContent(script, settings));
             var image = new WebResource { Type = WebResource.eType.PNGFormat, Content = "iVBORw0KGgo=" };
             Assert.Equal("iVBORw0KGgo=", FileHelper.GetFileContent(image, settings));
 

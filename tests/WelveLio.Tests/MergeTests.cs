@@ -75,6 +75,13 @@ namespace WelveLio.Tests
             Assert.Equal(eProjectType.ClassLibrary, vsProject.ProjectType);
             Assert.Equal(sample.KeyPath, Path.Combine(Path.GetDirectoryName(vsProject.FilePath), vsProject.KeyFile));
             Assert.Equal(sample.LibraryPath, vsProject.References.Single(r => r.Name == "Library").LocalPath);
+
+            string sdkProject = Path.Combine(sample.Directory, "Lib", "Lib.csproj");
+            Directory.CreateDirectory(Path.GetDirectoryName(sdkProject));
+            File.WriteAllText(sdkProject, "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFramework>net48</TargetFramework></PropertyGroup></Project>");
+            Assert.Equal(Path.Combine(sample.Directory, "Lib", "bin", "x64", "Debug", "net48", "Lib.dll"), new VsProject(sdkProject, null).GetOutputFileName("Debug", ePlatform.x64));
+            File.WriteAllText(sdkProject, "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFramework>net48</TargetFramework><AppendTargetFrameworkToOutputPath>false</AppendTargetFrameworkToOutputPath></PropertyGroup></Project>");
+            Assert.Equal(Path.Combine(sample.Directory, "Lib", "bin", "Debug", "Lib.dll"), new VsProject(sdkProject, null).GetOutputFileName("Debug", ePlatform.AnyCPU));
         }
 
         [Fact]

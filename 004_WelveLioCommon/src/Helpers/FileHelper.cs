@@ -56,10 +56,11 @@ namespace WelveLio.Common.Helpers
             string finalPath = "";
             while (!string.IsNullOrEmpty(searchDir) && !fileName.ToLowerInvariant().StartsWith(searchDir.ToLowerInvariant()))
             {
-                if (searchDir.Contains("\\"))
+                int separator = searchDir.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar });
+                if (separator >= 0)
                 {
-                    searchDir = searchDir.Substring(0, searchDir.LastIndexOf("\\"));
-                    finalPath += "\\..";
+                    finalPath += searchDir[separator] + "..";
+                    searchDir = searchDir.Substring(0, separator);
                 }
                 else
                 {
@@ -70,7 +71,7 @@ namespace WelveLio.Common.Helpers
             if (fileName.ToLowerInvariant().StartsWith(searchDir.ToLowerInvariant()))
             {
                 fileName = finalPath + fileName.Substring(searchDir.Length);
-                fileName = fileName.TrimStart('\\');
+                fileName = fileName.TrimStart('\\', Path.DirectorySeparatorChar);
             }
 
             return fileName;
@@ -91,9 +92,10 @@ namespace WelveLio.Common.Helpers
                 parentPath = Path.GetDirectoryName(parentPath);
 
             // Check if the relativePath is trying to go backwards
-            while ((relativePath.StartsWith("../") || relativePath.StartsWith(@"..\")) && parentPath.IndexOf("\\") > 0)
+            char separator = parentPath.Contains("\\") ? '\\' : Path.DirectorySeparatorChar;
+            while ((relativePath.StartsWith("../") || relativePath.StartsWith(@"..\")) && parentPath.LastIndexOf(separator) > 0)
             {
-                parentPath = parentPath.Substring(0, parentPath.LastIndexOf('\\'));
+                parentPath = parentPath.Substring(0, parentPath.LastIndexOf(separator));
                 relativePath = relativePath.Substring(3);
             }
 

@@ -179,7 +179,7 @@ namespace WelveLio.Common.Helpers
                 .Select(e => e.Value)
                 .FirstOrDefault()
                 ?? Property("OutputPath")
-                ?? Path.Combine("bin", configuration);
+                ?? DefaultOutputPath(configuration, platform);
             return Path.GetFullPath(Path.Combine(DirectoryPath, ToLocalPath(outputPath))).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         }
 
@@ -194,6 +194,18 @@ namespace WelveLio.Common.Helpers
         #region Helpers
 
         private string DirectoryPath => Path.GetDirectoryName(FilePath);
+
+        /// <summary>
+        /// The folder the build writes to without an OutputPath: bin\[Platform\]Configuration\, then the target framework's folder for an SDK-style project.
+        /// </summary>
+        private string DefaultOutputPath(string configuration, ePlatform platform)
+        {
+            string outputPath = platform == ePlatform.AnyCPU ? Path.Combine("bin", configuration) : Path.Combine("bin", platform.ToString(), configuration);
+            string targetFramework = Property("TargetFramework");
+            if (_document?.Root.Attribute("Sdk") != null && targetFramework != null && !string.Equals(Property("AppendTargetFrameworkToOutputPath"), "false", StringComparison.OrdinalIgnoreCase))
+                outputPath = Path.Combine(outputPath, targetFramework);
+            return outputPath;
+        }
 
         private IEnumerable<XElement> Elements(string localName)
         {
