@@ -43,7 +43,6 @@ namespace BitFactory.Logging
 
         public bool LogDebug(object message) => Log(LogSeverity.Debug, message);
         public bool LogInfo(object message) => Log(LogSeverity.Info, message);
-        public bool LogWarning(object message) => Log(LogSeverity.Warning, message);
         public bool LogError(object message) => Log(LogSeverity.Error, message);
 
         protected abstract void WriteLine(string line);

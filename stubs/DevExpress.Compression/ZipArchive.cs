@@ -44,8 +44,6 @@ namespace DevExpress.Compression
             _entry = entry;
         }
 
-        public string Name => _entry.FullName;
-
         public void Extract(Stream stream)
         {
             using (Stream source = _entry.Open())

@@ -1,7 +1,7 @@
 // Plain stand-in for a CRM organization and its sign-in service. It answers a request without a
 // valid bearer token with the bearer challenge that names its sign-in authority, issues tokens at
 // /oauth2/token for the one user name and password it was started with, and takes the organization
-// service's SOAP calls (Create, Retrieve, Update, Delete, RetrieveMultiple with conditions, and the
+// service's SOAP calls (Create, Retrieve, Update, RetrieveMultiple with conditions, and the
 // Execute requests SetState, CreateEntity, RetrieveEntity, CreateAttribute, RetrieveAttribute). It
 // keeps in memory what it is sent and answers from that alone.
 using System;
@@ -116,9 +116,6 @@ namespace WelveLio.StandIns
                     Entity record = Find(changes.LogicalName, changes.Id);
                     foreach (var attribute in changes.Attributes)
                         record[attribute.Key] = attribute.Value;
-                    return null;
-                case "Delete":
-                    _records.Remove(Key((string)arguments[0], (Guid)arguments[1]));
                     return null;
                 case "RetrieveMultiple":
                     var query = arguments[0] as QueryExpression ?? throw new NotSupportedException("Only QueryExpression queries are supported.");

@@ -19,8 +19,9 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// FileHelper's file and content jobs (job 8) and gulp tasks (job 10).
+    /// FileHelper's file and content jobs and gulp tasks.
     /// </summary>
+    [Collection(TestSupport.ConnectionCollection)]
     public class FileHelperTests
     {
         private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
@@ -91,7 +92,7 @@ namespace WelveLio.Tests
         {
             var settings = new UserSettings();
             const string code = "// header\nvar Contoso = Contoso || {};\n\n\n/* block */ Contoso.f = function(a){ // a\nif (a) { return { b: 1, c: '}' }; } else { return /;/g.test(`${a}`); } };";
-            var script = new WebResource { Type = WebResource.eType.Script_JScript, Content = Base64(code) };
+            var script = new WebResource { Type = WebResource.eType.Script_JScript, ["content"] = Base64(code) };
             Assert.Equal(string.Join(Environment.NewLine,
                 "// header",
                 "var Contoso = Contoso || {};",
@@ -108,9 +109,9 @@ namespace WelveLio.Tests
             settings.AutoFormatJavaScriptCodeOnDownload = false;
             Assert.Equal(code, FileHelper.GetFileContent(script, settings));
             settings.AutoFormatJavaScriptCodeOnDownload = true;
-            script.Content = Base64("var s = 'open;");
+            script["content"] = Base64("var s = 'open;");
             Assert.Equal("var s = 'open;", FileHelper.GetFileContent(script, settings));
-            var image = new WebResource { Type = WebResource.eType.PNGFormat, Content = "iVBORw0KGgo=" };
+            var image = new WebResource { Type = WebResource.eType.PNGFormat, ["content"] = "iVBORw0KGgo=" };
             Assert.Equal("iVBORw0KGgo=", FileHelper.GetFileContent(image, settings));
 
             Assert.Equal("<form />", FileHelper.GetFileContent(new SystemForm { FormXml = "<form />" }, settings));
@@ -197,8 +198,7 @@ namespace WelveLio.Tests
                 service.Execute(new CreateEntityRequest { Entity = new EntityMetadata { LogicalName = "account", DisplayName = new Label("Account/Company", 1033) }, PrimaryAttribute = new StringAttributeMetadata { SchemaName = "name" } });
 
                 var cache = new CacheController();
-                var form = new SystemForm { Name = "Main" };
-                form["objecttypecode"] = "account";
+                var form = new SystemForm { ["name"] = "Main", ["objecttypecode"] = "account" };
                 Assert.Equal("Account-Company Form - Main", FileHelper.GetDisplayName(cache, form, service));
                 Assert.Equal("account", cache.EntityMetadatas.Single().LogicalName);
                 Assert.Equal("Account-Company Form - Main", FileHelper.GetDisplayNameAsync(cache, form).Result);
@@ -213,7 +213,7 @@ namespace WelveLio.Tests
             using (var web = new WebProject(script))
             {
                 var userSettings = UserSettings.Load(Path.Combine(web.Directory, "user.xrmconfig"));
-                userSettings.NodeJsLocation = "/usr/bin/node";
+                userSettings.NodeJsLocation = Environment.GetEnvironmentVariable("PATH").Split(Path.PathSeparator).Select(d => Path.Combine(d, "node")).First(File.Exists);
                 Assert.Contains("Gulp has not been installed", Assert.Throws<AggregateException>(() => GulpHelper.GetGulpTaskNamesAsync(userSettings, web.Files, web.Organization, web.Project).Wait()).InnerException.Message);
 
                 web.AddGulp();

@@ -14,7 +14,7 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// Intellisense from a form (job 9) and the utilities of WelveLio.Common (job 11).
+    /// Intellisense from a form and the utilities of WelveLio.Common.
     /// </summary>
     public class IntellisenseAndUtilityTests
     {
@@ -45,7 +45,7 @@ namespace WelveLio.Tests
         [Fact]
         public void JavaScriptAndTypeScriptIntellisense_ForAForm()
         {
-            var form = new SystemForm { FormId = Guid.Parse("aaaaaaaa-0000-0000-0000-000000000001"), FormXml = FormXml, Name = "Account", FormType = SystemForm.eFormType.Main };
+            var form = new SystemForm { Id = Guid.Parse("aaaaaaaa-0000-0000-0000-000000000001"), FormXml = FormXml };
             string javascript = JavaScriptHelper.GetJavascriptIntellisenseCode(null, new Version(9, 0), form, Account());
             Assert.Contains("var EntityLogicalName = \"account\";", javascript);
             Assert.Contains("var Form_aaaaaaaa_0000_0000_0000_000000000001_Properties = {", javascript);

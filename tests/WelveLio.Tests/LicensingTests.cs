@@ -15,7 +15,7 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// Licence files, request documents and the licence server calls (job 6). No test makes a licence that passes the check.
+    /// Licence files, request documents and the licence server calls. No test makes a licence that passes the check.
     /// </summary>
     public class LicensingTests
     {

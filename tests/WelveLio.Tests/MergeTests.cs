@@ -12,7 +12,7 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// MergeProject behind the licence check: the classes Project.Merge uses, in its order (job 2).
+    /// MergeProject behind the licence check: the classes Project.Merge uses, in its order.
     /// </summary>
     public class MergeTests
     {

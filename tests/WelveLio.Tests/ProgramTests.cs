@@ -6,7 +6,7 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// The program started as a user starts it (jobs 1 to 4 up to the licence check).
+    /// The program started as a user starts it (each command up to the licence check).
     /// </summary>
     public class ProgramTests
     {
@@ -51,7 +51,7 @@ namespace WelveLio.Tests
         [InlineData("-url {1} -vs {0} -proj Plugins -b Debug -plat anycpu", "must be one of the following 3 options")]
         public void MergeProject_OptionErrors(string options, string message)
         {
-            var run = TestSupport.RunApi("MergeProject -ua " + string.Format(options, "/tmp/Sample.sln", SampleSolution.OrganizationUrl));
+            var run = TestSupport.RunApi("MergeProject -ua " + string.Format(options, Path.Combine(Path.GetTempPath(), "Sample.sln"), SampleSolution.OrganizationUrl));
             Assert.True(run.ExitCode == 1, run.Output);
             Assert.Contains(message, run.Output);
         }
@@ -67,7 +67,7 @@ namespace WelveLio.Tests
         [InlineData("-url {1} -u a -p b -vs {0} -proj Plugins -b Debug -plat Any", "must be one of the following 3 options")]
         public void PublishProjectToCrm_OptionErrors(string options, string message)
         {
-            var run = TestSupport.RunApi("PublishProjectToCrm -ua " + string.Format(options, "/tmp/Sample.sln", SampleSolution.OrganizationUrl));
+            var run = TestSupport.RunApi("PublishProjectToCrm -ua " + string.Format(options, Path.Combine(Path.GetTempPath(), "Sample.sln"), SampleSolution.OrganizationUrl));
             Assert.True(run.ExitCode == 1, run.Output);
             Assert.Contains(message, run.Output);
         }

@@ -13,8 +13,9 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// Early-bound records: typed get and set with their rules, related records, state (job 7).
+    /// Early-bound records: typed get and set with their rules, related records, state.
     /// </summary>
+    [Collection(TestSupport.ConnectionCollection)]
     public class ProxyClassTests
     {
         [Fact]

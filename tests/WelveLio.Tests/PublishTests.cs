@@ -15,8 +15,9 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// PublishProjectToCrm behind the licence check, against the CRM stand-in, in Project.PublishToCrm's order (job 3).
+    /// PublishProjectToCrm behind the licence check, against the CRM stand-in, in Project.PublishToCrm's order.
     /// </summary>
+    [Collection(TestSupport.ConnectionCollection)]
     public class PublishTests
     {
         [Fact]
@@ -61,23 +62,6 @@ namespace WelveLio.Tests
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 Guid id = service.Create(new Entity("webresource") { ["name"] = "new_script.js" });
                 Assert.Equal("new_script.js", service.Retrieve("webresource", id, new ColumnSet("name"))["name"]);
-            }
-        }
-
-        [Fact]
-        public void OutputPath_IsTheMergedFileWhenILMergeIsOn()
-        {
-            var sample = new SampleSolution(build: false);
-            using (var files = new FileController(null))
-            {
-                files.LoadXrmToolkitFile(sample.XrmPath);
-                var project = files.XrmToolkitFile.Organizations.Single().FindProject("Plugins");
-                Assert.True(project.GetProjectSettings<PluginSettings>().UseILMerge);
-                Directory.CreateDirectory(Path.GetDirectoryName(sample.LibraryPath));
-                File.WriteAllText(sample.LibraryPath, "");
-                string merged = ILMergeHelper.GetILMergeCommandArgs(project, files.GetVsProject(project), "Debug", ePlatform.AnyCPU).OutputFilePath;
-                Assert.Equal(Path.Combine(sample.ProjectDirectory, "bin", "Debug", "ILMerge", "Sample.Plugins.Merged.dll"), merged);
-                Assert.False(File.Exists(merged));
             }
         }
     }

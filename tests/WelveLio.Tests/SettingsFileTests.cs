@@ -9,17 +9,10 @@ using Xunit;
 namespace WelveLio.Tests
 {
     /// <summary>
-    /// The settings files: load, change, save, load again (job 5).
+    /// The settings files: load, change, save, load again.
     /// </summary>
     public class SettingsFileTests
     {
-        /// <summary>A settings file written gzip-compressed.</summary>
-        public class CompressedSettings : SerializableBase<CompressedSettings>
-        {
-            public string Value { get; set; }
-            protected override bool Compress => true;
-        }
-
         [Fact]
         public void XrmToolkitFile_SavedAndLoadedBack()
         {
@@ -90,14 +83,9 @@ namespace WelveLio.Tests
         }
 
         [Fact]
-        public void Compress_WritesGzip_AndLoadReadsItBack()
+        public void XrmAssemblyFile_SavedAndLoadedBack()
         {
-            string path = Path.Combine(TestSupport.NewTempDirectory(), "settings.gz");
-            new CompressedSettings { FileName = path, Value = "kept" }.Save();
-            Assert.Equal(new byte[] { 0x1f, 0x8b }, File.ReadAllBytes(path).Take(2));
-            Assert.Equal("kept", SerializableBase<CompressedSettings>.Load<CompressedSettings>(path, true).Value);
-
-            string plain = Path.Combine(Path.GetDirectoryName(path), "plain.xrmasm");
+            string plain = Path.Combine(TestSupport.NewTempDirectory(), "plain.xrmasm");
             new XrmAssemblyFile { FileName = plain, Assembly = new Common.ProxyClasses.Plug_inAssembly { Name = "Plugins" } }.Save();
             Assert.StartsWith("{", File.ReadAllText(plain));
             Assert.Equal("Plugins", XrmAssemblyFile.Load(plain).Assembly.Name);

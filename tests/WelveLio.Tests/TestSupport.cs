@@ -10,6 +10,11 @@ namespace WelveLio.Tests
 {
     internal static class TestSupport
     {
+        /// <summary>
+        /// The tests that connect set the process-wide ServicePointManager.SecurityProtocol: they run one after another.
+        /// </summary>
+        public const string ConnectionCollection = "Connections";
+
         public static string TestDirectory => AppDomain.CurrentDomain.BaseDirectory;
 
         public static string NewTempDirectory()

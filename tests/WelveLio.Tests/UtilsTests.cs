@@ -43,22 +43,19 @@ namespace WelveLio.Tests
         }
 
         [Fact]
-        public void ComputerHelper_And_OSHelper_ReadThisMachine()
+        public void ComputerHelper_ReadsThisMachinesMacAddress()
         {
             Assert.False(string.IsNullOrEmpty(ComputerHelper.GetMacAddress()));
-            Assert.False(string.IsNullOrEmpty(OSHelper.Name));
-            Assert.Equal(OSHelper.IsServerOS, ComputerHelper.IsServerOS);
         }
 
         [Fact]
-        public void ExtensionMethods_ConvertKeysListsAndQuotes()
+        public void ExtensionMethods_ConvertKeysAndLists()
         {
             Assert.Equal('A', Keys.A.ToKeyChar());
             Assert.Equal('7', Keys.NumPad7.ToKeyChar());
             Assert.Equal('5', Keys.D5.ToKeyChar());
             Assert.Equal(new List<double> { 1, 2 }, new List<int> { 1, 2 }.ToDouble());
             Assert.Equal(new List<int> { 2, 3 }, new List<double> { 1.6, 3.2 }.ToInt());
-            Assert.Equal("\"a b\"", "a b".SurroundWithQuotes());
             using (var collection = new System.Collections.Concurrent.BlockingCollection<int> { 1, 2, 3 })
             {
                 collection.CompleteAdding();

@@ -13,7 +13,6 @@ namespace WelveLio.Common.Controllers
     {
         #region Fields
 
-        private readonly UserSettings _userSettings;
         private readonly Version _version;
         private readonly string _licenseFileDirectory;
 
@@ -27,7 +26,6 @@ namespace WelveLio.Common.Controllers
         /// </summary>
         public LicensingController(UserSettings userSettings, Version version, string licenseFileDirectory)
         {
-            _userSettings = userSettings;
             _version = version;
             _licenseFileDirectory = licenseFileDirectory;
         }

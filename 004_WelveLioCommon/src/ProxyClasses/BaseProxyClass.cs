@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
-using Microsoft.Xrm.Sdk.Client;
 using Microsoft.Xrm.Sdk.Query;
 
 namespace WelveLio.Common.ProxyClasses
@@ -49,11 +48,6 @@ namespace WelveLio.Common.ProxyClasses
         #endregion
 
         #region Constructors
-
-        public BaseProxyClass()
-        {
-            LogicalName = GetType().GetCustomAttribute<EntityLogicalNameAttribute>()?.LogicalName;
-        }
 
         /// <summary>
         /// Wraps a record: the proxy reads and writes that record's attributes and id.

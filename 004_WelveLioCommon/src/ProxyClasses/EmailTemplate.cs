@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "template";
-		public const string			PrimaryIdAttribute	= "templateid";
-		public const string			PrimaryNameAttribute= "title";
 
 		#endregion
 
@@ -65,13 +61,6 @@ namespace WelveLio.Common.ProxyClasses
 		{
 			get { return GetPropertyValue<string>("subjectpresentationxml"); }
 			set { SetPropertyValue("subjectpresentationxml", value, 1073741823, "SubjectXML"); }
-		}
-
-		[AttributeLogicalName("templateid")]
-		public Guid EmailTemplateId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

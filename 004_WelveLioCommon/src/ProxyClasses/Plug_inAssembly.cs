@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +11,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "pluginassembly";
-		public const string			PrimaryIdAttribute	= "pluginassemblyid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -63,13 +60,6 @@ namespace WelveLio.Common.ProxyClasses
 		public DateTime? ModifiedOn
 		{
 			get { return GetPropertyValue<DateTime?>("modifiedon"); }
-		}
-
-		[AttributeLogicalName("pluginassemblyid")]
-		public Guid PluginAssemblyId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

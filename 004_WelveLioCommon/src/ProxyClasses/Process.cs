@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
@@ -12,8 +11,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "workflow";
-		public const string			PrimaryIdAttribute	= "workflowid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -51,13 +48,6 @@ namespace WelveLio.Common.ProxyClasses
 		{
 			get { return GetPropertyValue<string>("xaml"); }
 			set { SetPropertyValue("xaml", value, 1073741823, "Xaml"); }
-		}
-
-		[AttributeLogicalName("workflowid")]
-		public Guid ProcessId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "report";
-		public const string			PrimaryIdAttribute	= "reportid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -51,34 +47,6 @@ namespace WelveLio.Common.ProxyClasses
 		{
 			get { return GetPropertyValue<string>("queryinfo"); }
 			set { SetPropertyValue("queryinfo", value, 1073741823, "QueryInfoStructure"); }
-		}
-
-		[AttributeLogicalName("name")]
-		public string Name
-		{
-			get { return GetPropertyValue<string>("name"); }
-			set { SetPropertyValue("name", value, 100, "Name"); }
-		}
-
-		[AttributeLogicalName("description")]
-		public string Description
-		{
-			get { return GetPropertyValue<string>("description"); }
-			set { SetPropertyValue("description", value, 2000, "Description"); }
-		}
-
-		[AttributeLogicalName("filename")]
-		public string FileName
-		{
-			get { return GetPropertyValue<string>("filename"); }
-			set { SetPropertyValue("filename", value, 255, "FileName"); }
-		}
-
-		[AttributeLogicalName("reportid")]
-		public Guid ReportId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "sitemap";
-		public const string			PrimaryIdAttribute	= "sitemapid";
-		public const string			PrimaryNameAttribute= "sitemapname";
 
 		#endregion
 
@@ -44,13 +40,6 @@ namespace WelveLio.Common.ProxyClasses
 		{
 			get { return GetPropertyValue<string>("sitemapxml"); }
 			set { SetPropertyValue("sitemapxml", value, 1073741823, "SiteMapXml"); }
-		}
-
-		[AttributeLogicalName("sitemapid")]
-		public Guid SiteMapId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "savedqueryvisualization";
-		public const string			PrimaryIdAttribute	= "savedqueryvisualizationid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -33,17 +29,6 @@ namespace WelveLio.Common.ProxyClasses
 		public SystemChart(Entity original) :
 				base(original)
 		{
-		}
-
-		#endregion
-
-		#region Attributes
-
-		[AttributeLogicalName("savedqueryvisualizationid")]
-		public Guid SystemChartId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "userqueryvisualization";
-		public const string			PrimaryIdAttribute	= "userqueryvisualizationid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -33,17 +29,6 @@ namespace WelveLio.Common.ProxyClasses
 		public UserChart(Entity original) :
 				base(original)
 		{
-		}
-
-		#endregion
-
-		#region Attributes
-
-		[AttributeLogicalName("userqueryvisualizationid")]
-		public Guid UserChartId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 
@@ -12,8 +10,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "savedquery";
-		public const string			PrimaryIdAttribute	= "savedqueryid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -33,24 +29,6 @@ namespace WelveLio.Common.ProxyClasses
 		public View(Entity original) :
 				base(original)
 		{
-		}
-
-		#endregion
-
-		#region Attributes
-
-		[AttributeLogicalName("returnedtypecode")]
-		public string ReturnedType
-		{
-			get { return GetPropertyValue<string>("returnedtypecode"); }
-			set { SetPropertyValue("returnedtypecode", value, "ReturnedType"); }
-		}
-
-		[AttributeLogicalName("savedqueryid")]
-		public Guid ViewId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion

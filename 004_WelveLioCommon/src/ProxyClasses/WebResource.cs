@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
@@ -12,8 +11,6 @@ namespace WelveLio.Common.ProxyClasses
 		#region Entity Constants
 
 		public const string			EntityLogicalName	= "webresource";
-		public const string			PrimaryIdAttribute	= "webresourceid";
-		public const string			PrimaryNameAttribute= "name";
 
 		#endregion
 
@@ -39,46 +36,11 @@ namespace WelveLio.Common.ProxyClasses
 
 		#region Attributes
 
-		[AttributeLogicalName("content")]
-		public string Content
-		{
-			get { return GetPropertyValue<string>("content"); }
-			set { SetPropertyValue("content", value, 1073741823, "Content"); }
-		}
-
-		[AttributeLogicalName("name")]
-		public string Name
-		{
-			get { return GetPropertyValue<string>("name"); }
-			set { SetPropertyValue("name", value, 256, "Name"); }
-		}
-
-		[AttributeLogicalName("displayname")]
-		public string DisplayName
-		{
-			get { return GetPropertyValue<string>("displayname"); }
-			set { SetPropertyValue("displayname", value, 200, "DisplayName"); }
-		}
-
-		[AttributeLogicalName("description")]
-		public string Description
-		{
-			get { return GetPropertyValue<string>("description"); }
-			set { SetPropertyValue("description", value, 2000, "Description"); }
-		}
-
 		[AttributeLogicalName("webresourcetype")]
 		public eType? Type
 		{
 			get { OptionSetValue value = GetPropertyValue<OptionSetValue>("webresourcetype"); return value == null ? (eType?)null : (eType)value.Value; }
 			set { SetPropertyValue("webresourcetype", value.HasValue ? new OptionSetValue((int)value) : null, "Type"); }
-		}
-
-		[AttributeLogicalName("webresourceid")]
-		public Guid WebResourceIdentifierId
-		{
-			get { return Id; }
-			set { Id = value; }
 		}
 
 		#endregion
