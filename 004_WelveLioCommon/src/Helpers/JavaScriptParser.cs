@@ -89,7 +89,7 @@ namespace WelveLio.Common.Helpers
                         result.AppendLine();
                     result.Append(string.Concat(Enumerable.Repeat(indentUnit, depth)));
                 }
-                else if (previous != null && (keptOnBraceLine ? token.IsWord : token.SpaceBefore || text == "{" && (previous.Text == ")" || previous.IsWord) || previous.Text == "}" && token.IsWord))
+                else if (previous != null && (keptOnBraceLine ? token.IsWord : token.SpaceBefore || text == "{" && (previous.Text == ")" || previous.IsWord)))
                 {
                     result.Append(' ');
                 }
@@ -143,9 +143,15 @@ namespace WelveLio.Common.Helpers
                 char next = i + 1 < _js.Length ? _js[i + 1] : '\0';
                 bool isComment = c == '/' && (next == '/' || next == '*');
                 if (c == '/' && next == '/')
-                    i = _js.IndexOf('\n', i) < 0 ? _js.Length : _js.IndexOf('\n', i);
+                {
+                    int end = _js.IndexOf('\n', i);
+                    i = end < 0 ? _js.Length : end;
+                }
                 else if (c == '/' && next == '*')
-                    i = _js.IndexOf("*/", i + 2) < 0 ? -1 : _js.IndexOf("*/", i + 2) + 2;
+                {
+                    int end = _js.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = end < 0 ? -1 : end + 2;
+                }
                 else if (c == '"' || c == '\'')
                     i = SkipString(i);
                 else if (c == '`')
