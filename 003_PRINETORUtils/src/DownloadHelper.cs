@@ -44,7 +44,7 @@ namespace PRINETOR.Utils
                     {
 
                         int iByteSize = 0;
-                        byte[] byteBuffer = new byte[iSourceSize];
+                        byte[] byteBuffer = new byte[4096];
                         iByteSize = await streamRemote.ReadAsync(byteBuffer, 0, byteBuffer.Length);
 
                         while (iByteSize > 0)
@@ -54,7 +54,7 @@ namespace PRINETOR.Utils
 
                             // update progress
                             double dIndex = Convert.ToDouble(iRunningByteTotal);
-                            double dTotal = Convert.ToDouble(byteBuffer.Length);
+                            double dTotal = Convert.ToDouble(Math.Max(iSourceSize, iRunningByteTotal));
                             double dProgressPercentage = (dIndex / dTotal);
                             int iProgressPercentage = Convert.ToInt32(Math.Truncate(dProgressPercentage * 100));
                             if (progress != null)

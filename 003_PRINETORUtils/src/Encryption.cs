@@ -55,7 +55,7 @@ namespace PRINETOR.Utils
             {
                 return "";
             }
-            ASCIIEncoding textConverter = new ASCIIEncoding();
+            UTF8Encoding textConverter = new UTF8Encoding();
 
             // Declare variables
             RijndaelManaged _Rijndael = new RijndaelManaged();
@@ -142,7 +142,7 @@ namespace PRINETOR.Utils
             _Rijndael.IV = iv;
             ICryptoTransform decryptor = _Rijndael.CreateDecryptor(_Rijndael.Key, _Rijndael.IV);
 
-            ASCIIEncoding textConverter = new ASCIIEncoding();
+            UTF8Encoding textConverter = new UTF8Encoding();
 
             byte[] bInput = Convert.FromBase64String(value);
             byte[] bOutput = new byte[bInput.Length + 1];

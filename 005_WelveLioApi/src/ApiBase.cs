@@ -112,6 +112,7 @@ namespace WelveLio.Api
             // exception so construction stops.
             if (!fileController.LoadXrmToolkitFile(xrmToolkitFile))
             {
+                fileController.Dispose();
                 throw new Exception("Error loading the XrmToolkit file");
             }
 

@@ -36,6 +36,8 @@ namespace WelveLio.Tests
             Assert.Equal(".css", FileHelper.GetExtension(eXrmToolkitFileType.CSS));
             Assert.Equal(".js", FileHelper.GetOutputTypeExtension(eXrmToolkitFileType.TypeScript, "app.ts"));
             Assert.Equal(".cs", eProgrammingLanguage.CSharp.GetFileExtension());
+            Assert.True(FileHelper.IsValidSolutionComponentType(eXrmToolkitFileType.Javascript));
+            Assert.False(FileHelper.IsValidSolutionComponentType(eXrmToolkitFileType.CodeFile));
 
             var preferences = new CrmPreferences();
             var prefixes = new List<string> { "new" };
@@ -217,13 +219,19 @@ namespace WelveLio.Tests
                 Assert.Contains("Gulp has not been installed", Assert.Throws<AggregateException>(() => GulpHelper.GetGulpTaskNamesAsync(userSettings, web.Files, web.Organization, web.Project).Wait()).InnerException.Message);
 
                 web.AddGulp();
-                Assert.Equal(new[] { "build", "clean" }, GulpHelper.GetGulpTaskNamesAsync(userSettings, web.Files, web.Organization, web.Project).Result);
+                Assert.Equal(new[] { "build", "clean", "wait" }, GulpHelper.GetGulpTaskNamesAsync(userSettings, web.Files, web.Organization, web.Project).Result);
 
                 string source = web.Write("scripts/app.js", "var app;");
                 var performed = new List<string>();
                 var content = FileHelper.GetFileContentAsync(userSettings, web.Files, web.Project.Files.Single(), performed, null, "Release").Result;
                 Assert.Equal("// built by gulp for Release", content.Content);
                 Assert.Equal(new[] { "build" }, performed);
+
+                // A task that runs past the time limit is stopped with its node process.
+                userSettings.GulpTaskTimoutLimit = 5000;
+                Assert.Contains("timed out", Assert.Throws<Exception>(() => GulpHelper.ExecuteGulpCommandLine(userSettings, web.Files, web.Organization, web.Project, "wait", source)).Message);
+                string node = "/proc/" + File.ReadAllText(source);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => !Directory.Exists(node), 5000));
 
                 userSettings.NodeJsLocation = Path.Combine(web.Directory, "no-node");
                 Assert.Contains("NodeJS specified", Assert.Throws<Exception>(() => GulpHelper.ExecuteGulpCommandLine(userSettings, web.Files, web.Organization, web.Project, "build", source)).Message);

@@ -50,6 +50,7 @@ namespace WelveLio.Tests
             using (var server = new CrmServer(TestSupport.FreePort(), "alice", "secret"))
             {
                 Assert.ThrowsAny<Exception>(() => TestSupport.Connection(server, "wrong").CreateNewOrganizationService());
+                Assert.Equal(string.Empty, new ConnectionInfo { OrganizationURL = "http://crmserver/sample" }.Domain);
 
                 var byString = new ConnectionInfo
                 {

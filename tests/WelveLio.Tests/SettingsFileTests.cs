@@ -1,9 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using Microsoft.Xrm.Sdk;
+using Newtonsoft.Json;
 using WelveLio.Common;
 using WelveLio.Common.ApplicationObjects;
 using WelveLio.Common.Controllers;
+using WelveLio.Common.Helpers;
 using Xunit;
 
 namespace WelveLio.Tests
@@ -89,6 +92,19 @@ namespace WelveLio.Tests
             new XrmAssemblyFile { FileName = plain, Assembly = new Common.ProxyClasses.Plug_inAssembly { Name = "Plugins" } }.Save();
             Assert.StartsWith("{", File.ReadAllText(plain));
             Assert.Equal("Plugins", XrmAssemblyFile.Load(plain).Assembly.Name);
+        }
+
+        [Fact]
+        public void PrimitiveValues_ReadAndWrittenByTheEntityConverter()
+        {
+            // A boolean left plain, as a file written without type names holds it
+            string path = Path.Combine(TestSupport.NewTempDirectory(), "plain.xrmasm");
+            File.WriteAllText(path, "{\"Assembly\":{\"LogicalName\":\"pluginassembly\",\"Attributes\":[{\"Key\":\"ishidden\",\"Value\":{\"$type\":\"Microsoft.Xrm.Sdk.BooleanManagedProperty, Microsoft.Xrm.Sdk\",\"Value\":true}}]}}");
+            Assert.True(((BooleanManagedProperty)XrmAssemblyFile.Load(path).Assembly["ishidden"]).Value);
+
+            // A version, which the converter takes as a primitive, written with its type and read back
+            var settings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All, Converters = { new PrimitiveJsonConverter() } };
+            Assert.Equal(new Version(1, 2, 3, 4), JsonConvert.DeserializeObject<Version>(JsonConvert.SerializeObject(new Version(1, 2, 3, 4), settings), settings));
         }
 
         [Fact]

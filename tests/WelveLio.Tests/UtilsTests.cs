@@ -29,6 +29,7 @@ namespace WelveLio.Tests
             string encrypted = encryption.Encrypt("s3cret password");
             Assert.NotEqual("s3cret password", encrypted);
             Assert.Equal("s3cret password", encryption.Decrypt(encrypted));
+            Assert.Equal("pässwort €", encryption.Decrypt(encryption.Encrypt("pässwort €")));
             Assert.Equal("", encryption.Encrypt(""));
             Assert.Equal("", encryption.Decrypt(null));
         }
@@ -72,14 +73,16 @@ namespace WelveLio.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             var server = Task.Run(async () =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 4; i++)
                 {
                     using (var client = await listener.AcceptTcpClientAsync())
                     using (var stream = client.GetStream())
                     {
                         var reader = new StreamReader(stream);
                         while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                        byte[] head = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                        // The second download's server sends no length, only closes the connection.
+                        string length = i < 2 ? "Content-Length: " + body.Length + "\r\n" : "";
+                        byte[] head = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\n" + length + "Connection: close\r\n\r\n");
                         stream.Write(head, 0, head.Length);
                         stream.Write(body, 0, body.Length);
                     }
@@ -88,8 +91,10 @@ namespace WelveLio.Tests
             string target = Path.GetTempFileName();
             var progress = new List<int>();
             bool done = await DownloadHelper.DownloadFile("http://127.0.0.1:" + port + "/file.bin", target, new Progress<int>(progress.Add), CancellationToken.None);
-            listener.Stop();
             Assert.True(done);
+            Assert.Equal(body, File.ReadAllBytes(target));
+            Assert.True(await DownloadHelper.DownloadFile("http://127.0.0.1:" + port + "/file.bin", target, null, CancellationToken.None));
+            listener.Stop();
             Assert.Equal(body, File.ReadAllBytes(target));
             File.Delete(target);
         }

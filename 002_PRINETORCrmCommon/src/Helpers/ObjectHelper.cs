@@ -272,9 +272,12 @@ namespace PRINETOR.Crm.Common.Helpers
                     f.AddCondition("statecode", ConditionOperator.Equal, 0);
                 }
                 f.FilterOperator = LogicalOperator.And;
-                if (Filter != null && f.Conditions.Count > 0)
+                if (f.Conditions.Count > 0)
                 {
-                    f.Filters.Add(Filter);
+                    if (Filter != null)
+                    {
+                        f.Filters.Add(Filter);
+                    }
                     Filter = f;
                 }
             }
@@ -772,7 +775,7 @@ namespace PRINETOR.Crm.Common.Helpers
             Guid id = Service.Create(Entity);
             Entity.Id = id;
             EntityMetadata em = GetEntityMetadata(Service, Entity);
-            Entity.Attributes.Add(em.PrimaryIdAttribute, id);
+            Entity.Attributes[em.PrimaryIdAttribute] = id;
             return Entity;
         }
         #region SetStateMethods
@@ -985,7 +988,7 @@ namespace PRINETOR.Crm.Common.Helpers
                                         }
                                     }
                                 }
-                                e.Attributes.Add(_Meta[e.LogicalName].PrimaryIdAttribute, ID);
+                                e.Attributes[_Meta[e.LogicalName].PrimaryIdAttribute] = ID;
                                 e.Id = ID;
 
 
@@ -1256,7 +1259,7 @@ namespace PRINETOR.Crm.Common.Helpers
                 AttributeMetadata aMeta = ItemMeta.Attributes.Attribute(att);
                 string SQLColumnName = aMeta.SchemaName;
 
-                if (!aMeta.IsCustomAttribute.Value)
+                if (!aMeta.IsCustomAttribute.Value && aMeta.LogicalName != ItemMeta.PrimaryIdAttribute)
                 {
                     if (!string.IsNullOrEmpty(BaseFields))
                     {

@@ -55,7 +55,7 @@ namespace WelveLio.Common.ApplicationObjects
                 _isMFA = value;
             }
         }
-        private Boolean? _isMFA = false;
+        private Boolean? _isMFA;
 
         /// <summary>
         /// Gets or sets the MFA client/application id.
@@ -122,7 +122,7 @@ namespace WelveLio.Common.ApplicationObjects
                         value = value.Substring(0, value.IndexOf("/"));
                     }
 
-                    value = value.Substring(value.IndexOf("."));
+                    value = value.Contains(".") ? value.Substring(value.IndexOf(".")) : String.Empty;
                     return value;
                 }
 

@@ -168,7 +168,7 @@ namespace WelveLio.Common.ApplicationObjects
         private object fileWatcherDisposeLock = new object();
         /// <summary>
         /// Needs a non-empty FileName for an existing file. A new watcher replaces the old one only
-        /// when none exists or the watched file name differs; otherwise the current one is kept and
+        /// when none exists or the watched file name or folder differs; otherwise the current one is kept and
         /// simply re-enabled.
         /// </summary>
         private void configureFileWatcher()
@@ -179,7 +179,7 @@ namespace WelveLio.Common.ApplicationObjects
                 // re-entrant, so the FileWatcher getter called inside it does not block.
                 lock (fileWatcherDisposeLock)
                 {
-                    if (FileWatcher == null || FileWatcher.Filter != Path.GetFileName(FileName))
+                    if (FileWatcher == null || FileWatcher.Filter != Path.GetFileName(FileName) || FileWatcher.Path != Path.GetDirectoryName(FileName))
                     {
                         if (FileWatcher != null)
                         {

@@ -193,12 +193,15 @@ namespace WelveLio.Common.Caching
 
                     //Add (or update) the entity to the cached entity metadata list
                     var existingEntity = this._entities.FirstOrDefault(e => e.LogicalName == logicalName);
-                    if (existingEntity != null)
+                    if (existingEntity != null && entity != null)
                     {
                         this._entities.Remove(existingEntity);
                     }
 
-                    this._entities.Add(entity);
+                    if (entity != null)
+                    {
+                        this._entities.Add(entity);
+                    }
                 }
 
                 return entity;
@@ -470,11 +473,11 @@ namespace WelveLio.Common.Caching
                         var response = await this.GetMetadataChangesFromCRMAsync(service);
 
                         //Process the edited metadata
+                        changedEntitiesEventArgs = this.ProcessModifiedMetadata(service, response, organizationVersion);
+
                         this.MetadataVersion = response.ServerVersionStamp;
 
                         metadataRetrieved = true;
-
-                        changedEntitiesEventArgs = this.ProcessModifiedMetadata(service, response, organizationVersion);
                     }
                     catch (Exception)
                     {
@@ -552,11 +555,11 @@ namespace WelveLio.Common.Caching
                         var response = this.GetMetadataChangesFromCRM(service);
 
                         //Process the edited metadata
+                        changedEntitiesEventArgs = this.ProcessModifiedMetadata(service, response, organizationVersion);
+
                         this.MetadataVersion = response.ServerVersionStamp;
 
                         metadataRetrieved = true;
-
-                        changedEntitiesEventArgs = this.ProcessModifiedMetadata(service, response, organizationVersion);
                     }
                     catch (Exception)
                     {

@@ -405,11 +405,11 @@ namespace WelveLio.Common.CodeGeneration
 
                         writer.Indent -= _tabIndent;
 
-                        String blockEnd = codeBlockStart.Contains("Namespace ") ? "Namespace" :
+                        String blockEnd = codeBlockStart.Contains("Property ") ? "Property" :
+                            codeBlockStart.Contains("Namespace ") ? "Namespace" :
                             codeBlockStart.Contains("Class ") ? "Class" :
                             codeBlockStart.Contains("Function ") ? "Function" :
                             codeBlockStart.Contains("Sub ") ? "Sub" :
-                            codeBlockStart.Contains("Property ") ? "Property" :
                             codeBlockStart.Contains("Enum ") ? "Enum" :
                             codeBlockStart.Contains("Structure ") ? "Structure" :
                             codeBlockStart.Contains("Get") ? "Get" :

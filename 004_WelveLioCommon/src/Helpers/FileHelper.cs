@@ -384,7 +384,9 @@ namespace WelveLio.Common.Helpers
 
         public static string GetCrmReferenceDirectory(Version version)
         {
-            if (version.Major >= 8)
+            if (version.Major >= 9)
+                return GlobalD365V9ReferenceDirectory;
+            else if (version.Major >= 8)
                 return GlobalCRM2016ReferenceDirectory;
             else if (version.Major >= 7)
                 return GlobalCRM2015ReferenceDirectory;
@@ -2024,9 +2026,9 @@ namespace WelveLio.Common.Helpers
                 type == eXrmToolkitFileType.UserChart)
             {
                 // Strip off the file extension
-                if (name.LastIndexOf(".") > 0)
+                if (label.LastIndexOf(".") > 0)
                 {
-                    label = name.Substring(0, name.LastIndexOf("."));
+                    label = label.Substring(0, label.LastIndexOf("."));
                 }
             }
             else
@@ -2042,7 +2044,10 @@ namespace WelveLio.Common.Helpers
         {
             try
             {
-                GetSolutionComponentType(type);
+                if (GetSolutionComponentType(type) == null)
+                {
+                    return false;
+                }
             }
             catch (Exception)
             {

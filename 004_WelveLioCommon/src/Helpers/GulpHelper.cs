@@ -139,6 +139,7 @@ namespace WelveLio.Common.Helpers
 
             using (AutoResetEvent outputWaitHandle = new AutoResetEvent(false))
             using (AutoResetEvent errorWaitHandle = new AutoResetEvent(false))
+            using (proc)
             {
                 proc.OutputDataReceived += (sender, e) =>
                 {
@@ -200,7 +201,14 @@ namespace WelveLio.Common.Helpers
                 }
                 else
                 {
-                    // Timed out.
+                    // Timed out: stop reading the output and end the node process.
+                    proc.CancelOutputRead();
+                    proc.CancelErrorRead();
+                    if (!proc.HasExited)
+                    {
+                        proc.Kill();
+                    }
+
                     throw new Exception("The gulp task timed out after " + String.Format("{0:N0}", (timeout / 1000)) + " seconds.");
                 }
             }

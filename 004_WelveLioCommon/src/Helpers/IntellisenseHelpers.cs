@@ -87,7 +87,7 @@ namespace WelveLio.Common.Helpers
                     }
                     else
                     {
-                        existingValue = JsonConvert.DeserializeObject(value, objectType, JsonSettings);
+                        existingValue = JsonConvert.DeserializeObject(tempObject["$value"].ToString(Formatting.None), objectType, JsonSettings);
                     }
                 }
 
@@ -100,7 +100,7 @@ namespace WelveLio.Common.Helpers
                     }
                     else
                     {
-                        existingValue = JsonConvert.DeserializeObject(actualObject.Value.ToString(), objectType, JsonSettings);
+                        existingValue = JsonConvert.DeserializeObject(actualObject.ToString(Formatting.None), objectType, JsonSettings);
                     }
                 }
             }
@@ -153,13 +153,13 @@ namespace WelveLio.Common.Helpers
                 }
 
                 writer.WritePropertyName("$value");
-                writer.WriteValue(value);
+                writer.WriteValue(value is Version ? value.ToString() : value);
                 writer.WriteEndObject();
             }
 
             else
             {
-                writer.WriteValue(value);
+                writer.WriteValue(value is Version ? value.ToString() : value);
             }
 
         }

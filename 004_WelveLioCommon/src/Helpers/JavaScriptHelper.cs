@@ -331,7 +331,7 @@ namespace WelveLio.Common.Helpers
                     Sb.AppendLine(", ");
 
                 CrmFormTabXmlObject Tab = XrmForm.Tabs[i];
-                Sb.Append("{ \"Label\": \"" + Tab.Labels[0].Description + "\", ");
+                Sb.Append("{ \"Label\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(Tab.Labels[0].Description) + "\", ");
                 if (!string.IsNullOrEmpty(Tab.Name))
                 {
                     Sb.Append("\"Name\": \"" + Tab.Name + "\", ");
@@ -349,7 +349,7 @@ namespace WelveLio.Common.Helpers
                         Sb.AppendLine(", ");
 
                     CrmFormSectionXmlObject Section = Tab.Sections[j];
-                    Sb.Append("{ \"Label\": \"" + Section.Labels[0].Description + "\", ");
+                    Sb.Append("{ \"Label\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(Section.Labels[0].Description) + "\", ");
                     if (!string.IsNullOrEmpty(Section.Name))
                     {
                         Sb.Append("\"Name\": \"" + Section.Name + "\", ");
@@ -402,7 +402,7 @@ namespace WelveLio.Common.Helpers
                 if (Control.Cell != null
                     && Control.Cell.Labels.Count > 0)
                 {
-                    Sb.Append(", \"Label\": \"" + Control.Cell.Labels[0].Description + "\"");
+                    Sb.Append(", \"Label\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(Control.Cell.Labels[0].Description) + "\"");
                 }
                 if (!string.IsNullOrEmpty(Control.DataFieldName))
                 {

@@ -101,9 +101,9 @@ namespace WelveLio.Common.Helpers
                         error = string.Format("The Custom Workflow Activity {0} class must have the CrmWorkflowActivity attribute set", type.FullName);
                         foreach (var attribute in type.CustomAttributes)
                         {
-                            if (attribute != null && attribute.AttributeType.Name == "Microsoft.Crm.Workflow.CrmWorkflowActivityAttribute")
+                            if (attribute != null && attribute.AttributeType.FullName == "Microsoft.Crm.Workflow.CrmWorkflowActivityAttribute")
                             {
-                                typeName = ((dynamic)attribute).Name;
+                                typeName = attribute.ConstructorArguments.Count > 0 ? attribute.ConstructorArguments[0].Value as string : null;
                                 if (string.IsNullOrEmpty(typeName))
                                 {
                                     error = string.Format("The Custom Workflow Activity {0} class's CrmWorkflowActivity attribute must have the Name property set", type.FullName);

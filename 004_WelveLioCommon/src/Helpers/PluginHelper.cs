@@ -42,11 +42,11 @@ namespace WelveLio.Common.Helpers
                     return "Target";
                 case "Send":
                     {
-                        if (entityInfo.LogicalName == "email")
+                        if (entityInfo?.LogicalName == "email")
                             return "emailid";
-                        if (entityInfo.LogicalName == "fax")
+                        if (entityInfo?.LogicalName == "fax")
                             return "FaxId";
-                        if (entityInfo.LogicalName == "template")
+                        if (entityInfo?.LogicalName == "template")
                             return "TemplateId";
                         break;
                     }

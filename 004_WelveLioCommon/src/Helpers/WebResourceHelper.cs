@@ -158,7 +158,10 @@ namespace WelveLio.Common.Helpers
                 else 
                 {
                     FilterExpression f1 = new FilterExpression();
-                    f1.AddCondition(new ConditionExpression("webresourcetype", ConditionOperator.In, ResourceTypes.Select((eXrmToolkitFileType ResourceTemp) => (int)ResourceTemp).ToArray<int>()));
+                    if (!ResourceTypes.Contains(eXrmToolkitFileType.All))
+                    {
+                        f1.AddCondition(new ConditionExpression("webresourcetype", ConditionOperator.In, ResourceTypes.Select((eXrmToolkitFileType ResourceTemp) => (int)ResourceTemp).ToArray<int>()));
+                    }
                     if (NonHiddenOnly)
                     {
                         f1.AddCondition(new ConditionExpression("ishidden", ConditionOperator.Equal, false));

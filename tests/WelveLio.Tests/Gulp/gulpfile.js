@@ -1,5 +1,5 @@
 // The gulpfile of the web project that the GulpHelper tests build: "build" writes the file named by
-// --jsoutputfile, as a publish asks it to.
+// --jsoutputfile, as a publish asks it to; "wait" writes its process id there and runs for a minute.
 const fs = require('fs');
 
 function argument(name) {
@@ -14,4 +14,9 @@ exports.build = function build(done) {
 
 exports.clean = function clean(done) {
     done();
+};
+
+exports.wait = function wait() {
+    fs.writeFileSync(argument('--jsoutputfile'), String(process.pid));
+    return new Promise(resolve => setTimeout(resolve, 60000));
 };
