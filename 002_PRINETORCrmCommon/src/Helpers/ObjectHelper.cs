@@ -586,28 +586,28 @@ namespace PRINETOR.Crm.Common.Helpers
         }
         public static InsertOptionValueResponse AddGlobalOptionSetValue(IOrganizationService Service, OptionSetMetadata Metadata, OptionMetadata Option)
         {
-            InsertOptionValueRequest insertOptionValueRequest1 = new InsertOptionValueRequest
+            InsertOptionValueRequest insertOptionValueRequest = new InsertOptionValueRequest
             {
                 OptionSetName = Metadata.Name,
                 Label = Option.Label,
                 Value = Option.Value
             };
 
-            return Service.Execute(insertOptionValueRequest1) as InsertOptionValueResponse;
+            return Service.Execute(insertOptionValueRequest) as InsertOptionValueResponse;
 
         }
 
         public static InsertOptionValueResponse AddOptionSetValue(IOrganizationService Service, string EntityName, string AttributName, Label Label, int? Value)
         {
 
-            InsertOptionValueRequest insertOptionValueRequest1 = new InsertOptionValueRequest
+            InsertOptionValueRequest insertOptionValueRequest = new InsertOptionValueRequest
             {
                 AttributeLogicalName = AttributName,
                 EntityLogicalName = EntityName,
                 Label = Label,
                 Value = Value
             };
-            return Service.Execute(insertOptionValueRequest1) as InsertOptionValueResponse;
+            return Service.Execute(insertOptionValueRequest) as InsertOptionValueResponse;
         }
         public static RetrieveOptionSetResponse GetGlobalOptionSet(IOrganizationService Service, string OptionSetName)
         {
