@@ -23,9 +23,6 @@ namespace PRINETOR.Utils
         public static async Task<bool> DownloadFile(string sourceURL, string localDestination, IProgress<int> progress, System.Threading.CancellationToken cancelToken)
         {
 
-            bool bolResult = false;
-
-
 
             //Ok get content length of file
             var response = (HttpWebResponse)await WebRequest.Create(new Uri(sourceURL)).GetResponseAsync();

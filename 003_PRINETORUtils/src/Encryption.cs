@@ -149,9 +149,9 @@ namespace PRINETOR.Utils
 
 
             MemoryStream msDecrypt = new MemoryStream(bInput);
-            CryptoStream csEncrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
+            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
-            csEncrypt.Read(bOutput, 0, bOutput.Length);
+            csDecrypt.Read(bOutput, 0, bOutput.Length);
 
             string strOut = textConverter.GetString(bOutput);
 

@@ -66,7 +66,7 @@ namespace PRINETOR.Utils
 
         for ( int i = 0 ; i<= (Value.Length - 1) ; i++ ) 
         { 
-                        char[] chaValue = Value.ToCharArray(); ;
+                        char[] chaValue = Value.ToCharArray();
 
             if (i > 0) 
             { 
@@ -109,7 +109,7 @@ namespace PRINETOR.Utils
          public static object GetValue<EnumType> ( EnumType Value)
         {
 
-            return EnumDisplayValue.GetValue((object)Value); ;
+            return EnumDisplayValue.GetValue((object)Value);
         }
 
         public static EnumType FindEnum<EnumType>(string DisplayName)

@@ -44,9 +44,9 @@ namespace PRINETOR.Utils
         public static IList<int> ToInt(this IList<double> collection)
         {
             List<int> lstReturn = new List<int>();
-            foreach (double iValue in collection)
+            foreach (double dValue in collection)
             {
-                lstReturn.Add(Convert.ToInt32(iValue));
+                lstReturn.Add(Convert.ToInt32(dValue));
             }
             return lstReturn;
         }
