@@ -22,7 +22,7 @@ namespace WelveLio.Api
         {
         }
 
-        public static PublishToCrmResult PublishToCrm(string crmOrgUrl, string username, string password, string mfaIppId, string mfaReturnUrl, System.Net.SecurityProtocolType connectionProtocol, string vsSolutionFileName, string projectName, string buildConfigurationName, Common.ePlatform platform, IProgress<string> progress = null)
+        public static PublishToCrmResult PublishToCrm(string crmOrgUrl, string username, string password, string mfaAppId, string mfaReturnUrl, System.Net.SecurityProtocolType connectionProtocol, string vsSolutionFileName, string projectName, string buildConfigurationName, Common.ePlatform platform, IProgress<string> progress = null)
         {
             // Constructor exceptions, such as a missing solution file or no licence, are thrown
             // before the try below and so escape this method instead of becoming a failed result.
@@ -55,7 +55,7 @@ namespace WelveLio.Api
                         OrganizationURL = crmOrgUrl,
                         UserName = username,
                         Password = password,
-                        MFAAppId = mfaIppId,
+                        MFAAppId = mfaAppId,
                         MFAReturnURL = mfaReturnUrl, 
                         ConnectionProtocol = connectionProtocol
                     };
