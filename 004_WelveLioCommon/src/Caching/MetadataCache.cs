@@ -8,6 +8,7 @@ using Microsoft.Xrm.Sdk.Query;
 
 using Newtonsoft.Json;
 
+using PRINETOR.Crm.Common;
 using PRINETOR.Crm.Common.Helpers;
 
 using System;
@@ -462,7 +463,7 @@ namespace WelveLio.Common.Caching
             List<Guid> currentEntityMetadataIds = this._entities.Select(MetaTemp => MetaTemp.MetadataId.GetValueOrDefault()).ToList();
 
             //Only versions that support metadata changes
-            if ((int)orgVersion >= (201113) && (int)orgVersion != (201300))
+            if (orgVersion >= eRollupVersion.RollupUpdate2011_13 && orgVersion != eRollupVersion.RTM2013)
             {
                 if (!string.IsNullOrEmpty(this.MetadataVersion))
                 {
@@ -544,7 +545,7 @@ namespace WelveLio.Common.Caching
             var currentEntityMetadataIds = this._entities.Select(MetaTemp => MetaTemp.MetadataId.GetValueOrDefault()).ToList();
 
             //Only versions that support metadata changes
-            if ((int)orgVersion >= (201113) && (int)orgVersion != (201300))
+            if (orgVersion >= eRollupVersion.RollupUpdate2011_13 && orgVersion != eRollupVersion.RTM2013)
             {
                 if (!string.IsNullOrEmpty(this.MetadataVersion))
                 {

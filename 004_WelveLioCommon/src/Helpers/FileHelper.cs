@@ -1393,7 +1393,6 @@ namespace WelveLio.Common.Helpers
                         // If an output file was not specified then we use the same name as the one being deployed but we need to change the extension if the fileExtension changes.
                         if (string.IsNullOrWhiteSpace(outputFilePath))
                         {
-                            outputFilePath = filePath;
                             var extension = Path.GetExtension(filePath);
                             outputFilePath = filePath.Substring(0, filePath.Length - extension.Length) + GetOutputTypeExtension(fileType, filePath);
                         }
@@ -1806,8 +1805,6 @@ namespace WelveLio.Common.Helpers
             string fileName = filePath;
             if (project.GetProjectSettings<SilverlightSettings>() == null)
             {
-                var fileType = GetXrmToolkitType(file);
-
                 // Remove the cached folder path
                 var folderPath = project.ProjectPreferences.GetFolderPath(file);
                 folderPath = folderPath.TrimStart('\\');
@@ -2449,8 +2446,6 @@ namespace WelveLio.Common.Helpers
                     return entity.GetAttributeValue<string>("sitemapname") ?? entity.GetAttributeValue<string>("sitemapnameunique") ?? "Default";
 
                 case "systemform":
-                    var objectTypeCode = entity.GetAttributeValue<string>("objecttypecode");
-
                     return entityMeta.DisplayName.ToUserLocalizedString().Replace("/", "-").Replace(@"\", "-") + " Form - " + entity.GetAttributeValue<string>("name");
             }
 

@@ -149,14 +149,10 @@ namespace WelveLio.Common.Helpers
             if (existingValue is AttributeCollection)
             {
                 var collection = existingValue as DataCollection<string, object>;
-                var path = reader.Path;
 
                 foreach (var token in Newtonsoft.Json.Linq.JToken.Load(reader))
                 {
-                    var item = (object)token;
-                    var textToken = item.ToString();
-
-                    var pair = JsonConvert.DeserializeObject<KeyValuePair<string, object>>(item.ToString(), JsonSettings);
+                    var pair = JsonConvert.DeserializeObject<KeyValuePair<string, object>>(token.ToString(), JsonSettings);
                     collection[pair.Key] = pair.Value;
                 }
                 //Move to end of array
@@ -166,7 +162,6 @@ namespace WelveLio.Common.Helpers
             else if (existingValue is FormattedValueCollection)
             {
                 var collection = existingValue as DataCollection<string, string>;
-                var path = reader.Path;
 
                 foreach (var token in Newtonsoft.Json.Linq.JToken.Load(reader))
                 {
@@ -180,7 +175,6 @@ namespace WelveLio.Common.Helpers
             else if (existingValue is RelatedEntityCollection)
             {
                 var collection = existingValue as DataCollection<Relationship, EntityCollection>;
-                var path = reader.Path;
 
                 foreach (var token in Newtonsoft.Json.Linq.JToken.Load(reader))
                 {
@@ -194,7 +188,6 @@ namespace WelveLio.Common.Helpers
             else if (existingValue is KeyAttributeCollection)
             {
                 var collection = existingValue as DataCollection<string, object>;
-                var path = reader.Path;
 
                 foreach (var token in Newtonsoft.Json.Linq.JToken.Load(reader))
                 {

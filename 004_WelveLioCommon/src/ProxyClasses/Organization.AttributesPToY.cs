@@ -86,7 +86,7 @@ namespace WelveLio.Common.ProxyClasses
 		/// </summary>
 		public string PrefixForFiscalYear_Text(Microsoft.Xrm.Sdk.Metadata.EnumAttributeMetadata AttributeMetadata)
 		{
-			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, (int)this.PrefixForFiscalYear_OptionSetValue.Value);
+			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, this.PrefixForFiscalYear_OptionSetValue.Value);
 		}
 
 		/// <summary>
@@ -403,7 +403,7 @@ namespace WelveLio.Common.ProxyClasses
 		/// </summary>
 		public string ReportScriptErrors_Text(Microsoft.Xrm.Sdk.Metadata.EnumAttributeMetadata AttributeMetadata)
 		{
-			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, (int)this.ReportScriptErrors_OptionSetValue.Value);
+			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, this.ReportScriptErrors_OptionSetValue.Value);
 		}
 
 		/// <summary>
@@ -737,7 +737,7 @@ namespace WelveLio.Common.ProxyClasses
 		/// </summary>
 		public string SuffixForFiscalYear_Text(Microsoft.Xrm.Sdk.Metadata.EnumAttributeMetadata AttributeMetadata)
 		{
-			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, (int)this.SuffixForFiscalYear_OptionSetValue.Value);
+			return Common.ExtensionMethods.GetOptionSetText(AttributeMetadata, this.SuffixForFiscalYear_OptionSetValue.Value);
 		}
 
 		/// <summary>
