@@ -139,7 +139,7 @@ namespace WelveLio.Common.Helpers
             Cells
         {
             // Wraps every cell element under the section, including cells that hold no control.
-            get { return Element.Descendants("cell").Select(control => new CrmFormCellXmlObject(control)).ToList(); }
+            get { return Element.Descendants("cell").Select(cell => new CrmFormCellXmlObject(cell)).ToList(); }
         }
 
         public List<
@@ -323,7 +323,7 @@ namespace WelveLio.Common.Helpers
         public List<CrmFormTitleXmlObject> Titles
         {
             // Performs the same deep search as Labels, but over Title elements.
-            get { return Element.Descendants("Title").Select(label => new CrmFormTitleXmlObject(label)).ToList(); }
+            get { return Element.Descendants("Title").Select(title => new CrmFormTitleXmlObject(title)).ToList(); }
         }
     }
 
